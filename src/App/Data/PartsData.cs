@@ -1,0 +1,669 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlServerCe;
+using System.Globalization;
+using System.Windows;
+
+using App.Models;
+using App.Tabs;
+using App.Views;
+using DataAccess;
+using DataSetAdapters;
+using WpfShopTracker.Model;
+
+namespace App.Data
+{
+    public class PartsData
+    {
+        /// <summary>
+        /// Returns the number of rows in the main table, which doubles as the first database access
+        /// at startup. A read failure triggers one recovery attempt and one retry before the app is
+        /// closed.
+        /// </summary>
+        public static int RunWithRetry()
+        {
+            TableDataSet.MainDataTable cars = new TableDataSet.MainDataTable();
+            DatabaseService databaseServices = new DatabaseService();
+            try
+            {
+               databaseServices.Fill(cars);
+            }
+            catch (Exception ex)
+            {
+               MessageBox.Show(StringTable.GetString490() + ex.ToString(), StringTable.GetString491());
+
+                // The location is read from an AppDomain data slot, so it points at whatever file
+                // the process was set up to open rather than a path fixed here.
+                string currentDatabaseLocation = AppDomain.CurrentDomain.GetData(StringTable.GetString492()).ToString();
+                // Recovery runs once, and only after a failed read; the second Fill below is the
+                // only retry.
+                Maintenance.MoveAndAGrrgateData.AggregateData(currentDatabaseLocation);
+                try
+                {
+                    databaseServices.Fill(cars);
+                }
+                catch
+                {
+                    // Shutdown queues the application exit and returns, so execution continues to
+                    // the return below and the caller gets whatever count the table holds, which
+                    // is 0 if neither fill succeeded.
+                    Application.Current.Shutdown();
+                }
+            }
+           return cars.Count;
+        }
+
+        public static bool HasRowsFor(string version)
+        {
+            TableDataSet.MainDataTable cars = new TableDataSet.MainDataTable();
+            DatabaseService databaseServices = new DatabaseService();
+            databaseServices.Fill(cars, StringTable.GetString493() + EscapeQuotes(version) + StringTable.GetString494());
+
+            // Exactly one matching row counts as present; duplicates give false just like no
+            // match.
+            return cars.Count == 1;
+        }
+
+        public static List<string> GetNames()
+        {
+            List<string> carsGroups = new List<string>();
+            TableDataSet.MainDataTable cars = new TableDataSet.MainDataTable();
+            DatabaseService databaseServices = new DatabaseService();
+
+              databaseServices.FillAll(cars);
+                foreach (TableDataSet.MainRow row in cars)
+                {
+                   carsGroups.Add(row[StringTable.GetString6()].ToString());
+                }
+            return carsGroups;
+        }
+
+        public static int GetCount(string cargroup)
+        {
+            TableDataSet.MainDataTable cars = new TableDataSet.MainDataTable();
+            DatabaseService databaseServices = new DatabaseService();
+            databaseServices.Fill(cars, string.Concat(StringTable.GetString253(), EscapeQuotes(cargroup), StringTable.GetString241()));
+
+            // Indexing row 0 throws when no row matches the group, so callers must pass an
+            // existing group.
+            return cars[0].Number;
+        }
+
+        public static int CountRows(string key)
+        {
+            PartData.PartRecord records = new PartData.PartRecord();
+            DataWriter writer = new DataWriter();
+            writer.Fill(records, StringTable.GetString321() + EscapeQuotes(key) + StringTable.GetString495());
+            // Compute runs the aggregate over the rows already filled, so the count reflects only
+            // this key's rows.
+            int count = (int)records.Compute(StringTable.GetString496(), null);
+            return count;
+        }
+
+        public static int LookupCode(string key, int code)
+        {
+            TableDataSet.LookupDataTable table = new TableDataSet.LookupDataTable();
+            LookupService service = new LookupService();
+            service.Fill(table, StringTable.GetString253() + EscapeQuotes(key) + StringTable.GetString241());
+            return service.Lookup(code, key);
+        }
+
+        public static List<string> GetNamesFromSource()
+        {
+            List<string> names = new List<string>();
+            SourceDataSet.FirstDataTable table = new SourceDataSet.FirstDataTable();
+            FirstTableAdapter adapter = new FirstTableAdapter();
+            adapter.Fill(table);
+            foreach (SourceDataSet.FirstRow row in table)
+            {
+                names.Add(row[StringTable.GetString6()].ToString());
+            }
+            return names;
+        }
+
+        public static int FindValue(string key)
+        {
+            DatabaseService databaseServices = new DatabaseService();
+            return databaseServices.Find(key);
+        }
+
+        public static int InsertRecord(string key, string name, string text, string details, DateTime date, int value)
+        {
+            DatabaseService databaseServices = new DatabaseService();
+            return databaseServices.Insert(key, name, text, details, date, value, null);
+        }
+
+        public static void InsertGuidRecord(string key, string name, string text, string details)
+        {
+            FourthTableAdapter adapter = new FourthTableAdapter();
+            adapter.Insert(Guid.NewGuid(), null, name, text, details);
+        }
+
+        public static void InsertTimedRecord(string key, string name, string text, string details, string note)
+        {
+            SourceDataSet dataSet = new SourceDataSet();
+            SecondTableAdapter secondAdapter = new SecondTableAdapter();
+            secondAdapter.Fill(dataSet.Second, StringTable.GetString253() + EscapeQuotes(name) + StringTable.GetString241());
+            // The Second row for this name is added only when absent, so repeated calls do not
+            // duplicate it. The Third row is inserted on every call.
+            if (dataSet.Second.Count == 0)
+            {
+                secondAdapter.Insert(name, text);
+            }
+            ThirdTableAdapter thirdAdapter = new ThirdTableAdapter();
+            thirdAdapter.Insert(key, name, details, DateTime.Now, true, note);
+        }
+
+        public static void InsertPair(string key, string name)
+        {
+            ThirdTableAdapter adapter = new ThirdTableAdapter();
+            adapter.Insert(key, name);
+        }
+
+        public static void InsertDatedRecord(string key, string name, string text, DateTime date, bool active, string note)
+        {
+            ThirdTableAdapter adapter = new ThirdTableAdapter();
+            adapter.Update(key, name, text, date, active, note, key, name);
+        }
+
+        public static List<string> GetNamesFromSourceS()
+        {
+            List<string> names = new List<string>();
+            SourceDataSet.SecondDataTable table = new SourceDataSet.SecondDataTable();
+            SecondTableAdapter adapter = new SecondTableAdapter();
+            adapter.Fill(table);
+            foreach (SourceDataSet.SecondRow row in table)
+            {
+                names.Add(row[StringTable.GetString6()].ToString());
+            }
+            return names;
+        }
+
+        public static bool HasMatchingRow(string key, string name)
+        {
+            SourceDataSet.ThirdDataTable table = new SourceDataSet.ThirdDataTable();
+            ThirdTableAdapter adapter = new ThirdTableAdapter();
+            adapter.Fill(table, StringTable.GetString240() + EscapeQuotes(key) + StringTable.GetString497() + EscapeQuotes(name) + StringTable.GetString241());
+            // As in HasRowsFor, true needs exactly one row for the key and name pair.
+            return table.Count == 1;
+        }
+
+        public static ChoiceList GetItems()
+        {
+            ChoiceList bodies = new ChoiceList();
+            PartData.BodyDataTable cars = new PartData.BodyDataTable();
+            BodyTableAdapter adapter = new BodyTableAdapter();
+
+            adapter.Fill(cars);
+                foreach (PartData.BodyRow row in cars)
+                {
+                    bodies.Add(new GenericItem(row[StringTable.GetString6()].ToString()));
+                }
+
+            return bodies;
+        }
+
+        public static ChoiceList GetItemsFromSource()
+        {
+            ChoiceList powertrains = new ChoiceList();
+            DataStore store = new DataStore();
+            PartData.PowerTrainDataTable cars = new PartData.PowerTrainDataTable();
+            store.Fill(cars);
+              foreach (PartData.PowerTrainRow row in cars)
+                {
+                    powertrains.Add(new GenericItem(row[StringTable.GetString6()].ToString()));
+                }
+            return powertrains;
+        }
+
+        public static List<string> GetNamesForKey(string cartype)
+        {
+            List<string> transmissions = new List<string>();
+            PartData.CarTypeDataTable cars = new PartData.CarTypeDataTable();
+            CarTypeAdapter adapter = new CarTypeAdapter();
+
+            adapter.Fill(cars, StringTable.GetString498() + EscapeQuotes(cartype) + StringTable.GetString241());
+                foreach (PartData.CarTypeRow row in cars)
+                {
+                   transmissions.Add(row[StringTable.GetString6()].ToString());
+                }
+
+            return transmissions;
+        }
+
+        public static Guid GetGuidForKey(string cargroup, string cartype)
+        {
+            PartData.CarTypeDataTable cars = new PartData.CarTypeDataTable();
+            CarTypeAdapter adapter = new CarTypeAdapter();
+            adapter.Fill(cars, StringTable.GetString253() + EscapeQuotes(cargroup) + StringTable.GetString499() + EscapeQuotes(cartype) + StringTable.GetString241());
+            // Throws when the group and type pair has no row. Callers create the type first or
+            // check it with TransmissionExists.
+            return cars[0].Id;
+        }
+
+        public static string GetNameForGuid(Guid cartype)
+        {
+            PartData.CarTypeDataTable cars = new PartData.CarTypeDataTable();
+            CarTypeAdapter adapter = new CarTypeAdapter();
+            // A Guid's text holds only hex digits and hyphens, so it is concatenated without
+            // escaping.
+            adapter.Fill(cars, StringTable.GetString425() + cartype + StringTable.GetString241());
+            return cars[0].Text;
+        }
+
+        private static bool TransmissionExists(string cargroup, string cartype)
+        {
+            PartData.CarTypeDataTable cars = new PartData.CarTypeDataTable();
+            CarTypeAdapter adapter = new CarTypeAdapter();
+            adapter.Fill(cars, StringTable.GetString253() + EscapeQuotes(cargroup) + StringTable.GetString499() + EscapeQuotes(cartype) + StringTable.GetString241());
+
+            if (cars.Count == 1)
+                return true;
+            else
+                return false;
+        }
+
+        /// <summary>
+        /// Returns true only when a stored row's Kind contradicts isquattro. Kind 0 conflicts with
+        /// a requested true, and Kinds 1 to 3 conflict with a requested false. A missing car type,
+        /// no rows, or any other Kind gives false.
+        /// </summary>
+        public static bool UpdateFlag(string cargroup, string cartype, string enggroup, bool isquattro)
+        {
+            PartData.PartRecord cars = new PartData.PartRecord();
+            DataWriter writer = new DataWriter();
+            if (TransmissionExists(cargroup, cartype))
+            {
+                writer.Fill(cars, StringTable.GetString240() + EscapeQuotes(enggroup) + StringTable.GetString500() + GetGuidForKey(cargroup, cartype) + StringTable.GetString241());
+            }
+            else
+            {
+                return false;
+            }
+            {
+                if (cars.Count > 0)
+                {
+                    foreach (PartData.PartRecordRow row in cars)
+                    {
+                        switch (row.Kind)
+                        {
+                            case 0:
+                                if (isquattro) return true;
+                                break;
+                            case 1:
+                            case 2:
+                            case 3:
+                                if (!isquattro) return true;
+                                break;
+                            default:
+                                // Any Kind outside 0 to 3 ends the scan at once with false, even
+                                // if later rows would conflict.
+                                return false;
+                        }
+                    }
+                }
+            }
+            return false;
+        }
+
+        private static bool CarTypeExists(Guid id, string cartype)
+        {
+            PartData.PartRecord cars = new PartData.PartRecord();
+            DataWriter writer = new DataWriter();
+            writer.Fill(cars, StringTable.GetString240() + EscapeQuotes(cartype) + StringTable.GetString500() + id + StringTable.GetString241());
+
+            if (cars.Count == 1)
+                return true;
+            else
+                return false;
+
+        }
+
+        public static int SaveFullRecord(string cargroup, string cartype, string engine_size, string engine_code,  System.Nullable<decimal> rw_downgrade,  System.Nullable<decimal> rw_upgrade, System.Nullable<DateTime> pcoddate,  string chassis_Code, string doors, string frontBrakes,  System.Nullable<int> rear_index,  short brakes_index, System.Nullable<int> front_index, string rearBrakes, System.Nullable<Guid> cuveeid,  string lug_bolt,byte quatro)
+        {
+            DataWriter carz = new DataWriter();
+            // A car type is created first when missing, so the GetGuidForKey call below finds
+            // exactly one row instead of failing on an empty table.
+            if (!TransmissionExists(cargroup, cartype))
+            {
+                CarTypeAdapter cartypes = new CarTypeAdapter();
+                cartypes.Insert(System.Guid.NewGuid(), cartype, cargroup, doors, true);
+            }
+            int carquatro;
+            // The stored byte and the flag are inverted: a nonzero quatro gives isquattro false,
+            // and zero gives true. UpdateFlag below relies on this mapping when it compares
+            // against the stored Kind values.
+            if (quatro != 0)
+            {
+                carquatro = 0;
+            }
+            else
+            {
+                carquatro = 1;
+            }
+            bool isquattro = carquatro != 0;
+
+            // UpdateFlag returning true means an existing row for this engine group conflicts with
+            // the requested flag, so nothing is written.
+            if (!UpdateFlag(cargroup, cartype, engine_size, isquattro))
+            {
+                return carz.Update(GetGuidForKey(cargroup, cartype), engine_size, engine_code, rw_downgrade, pcoddate, chassis_Code, frontBrakes, doors, rear_index, brakes_index, front_index, rw_upgrade, rearBrakes, cuveeid, lug_bolt, quatro);
+            }
+            // -1 tells the caller that no row was updated because of that conflict.
+            return -1;
+        }
+
+        public static int SaveRecordByGuid(Guid car_ID, string engine_Size, string engine_Code,  System.Nullable<decimal> rw_upgrade, System.Nullable<decimal> rw_downgrade, System.Nullable<DateTime> pcoddate, string doors, string chassis_Code, string frontBrakes,  int rear_index, short brakes_index,  System.Nullable<int> front_index, string rearBrakes,  System.Nullable<Guid> cuveeid,  string lug_bolt, byte quatro)
+        {
+            DataWriter carz = new DataWriter();
+            // The write happens only when no row exists for this id and engine size; -1 means the
+            // pair was already taken.
+            if(!CarTypeExists(car_ID, engine_Size))
+            {
+                return carz.Update(car_ID,engine_Size,engine_Code,rw_upgrade,pcoddate,doors,frontBrakes,chassis_Code,rear_index,brakes_index,front_index,rw_downgrade,rearBrakes,cuveeid,lug_bolt,quatro);
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Unlike SaveFullRecord, this performs no existence or flag check, and the car type must
+        /// already exist for GetGuidForKey to succeed.
+        /// </summary>
+        public static int SaveRecordWithGuid(string cargroup, string cartype, string engine_size, string engine_code,  System.Nullable<decimal> rw_downgrade,  System.Nullable<decimal> rw_upgrade, System.Nullable<DateTime> pcoddate,  string chassis_Code, string doors, string frontBrakes,  System.Nullable<int> rear_index,  short brakes_index, System.Nullable<int> front_index, string rearBrakes, Guid cuveeid,  string lug_bolt,byte quatro)
+        {
+            DataWriter carz = new DataWriter();
+            Guid carTypeId = GetGuidForKey(cargroup, cartype);
+
+            return carz.Update(carTypeId, engine_size, engine_code, rw_downgrade, pcoddate, chassis_Code, frontBrakes, doors, rear_index, brakes_index, front_index, rw_upgrade, rearBrakes, new System.Nullable<Guid>(cuveeid), lug_bolt, quatro, carTypeId, engine_size);
+        }
+
+        public static int SaveByteFlag(Guid id, string name, byte flag)
+        {
+            FlagAdapter adapter = new FlagAdapter();
+            return adapter.Update(null, id, name, flag);
+        }
+
+        public static List<string> GetNamesByCode(string code)
+        {
+            List<string> names = new List<string>();
+            ServiceDataSet.NameDataTable table = new ServiceDataSet.NameDataTable();
+            NameTableAdapter adapter = new NameTableAdapter();
+            adapter.Fill(table, StringTable.GetString501() + EscapeQuotes(code) + StringTable.GetString502());
+            foreach (ServiceDataSet.NameRow row in table)
+            {
+                names.Add(row.Name.ToString());
+            }
+            return names;
+        }
+
+        public static string GetValueByGuid(string code, Guid id)
+        {
+            ServiceDataSet.ValueDataTable table = new ServiceDataSet.ValueDataTable();
+            ValueTableAdapter adapter = new ValueTableAdapter();
+            adapter.Fill(table, StringTable.GetString501() + EscapeQuotes(code) + StringTable.GetString503() + id.ToString() + StringTable.GetString502());
+            // An empty result gives null rather than an exception, so callers must test for null.
+            if (table.Rows.Count == 0)
+            {
+                return null;
+            }
+            return table[0].Value.ToString();
+        }
+
+        public static void DeleteByGuid(string code, Guid id, System.Nullable<int> value)
+        {
+            ValueTableAdapter adapter = new ValueTableAdapter();
+            adapter.Delete(value, id, code);
+        }
+
+        public static List<Part> GetPartsWithinOdometer(string code, int range)
+        {
+            List<Part> parts = new List<Part>();
+            ServiceDataSet.PartHistoryDataTable table = new ServiceDataSet.PartHistoryDataTable();
+            PartHistoryTableAdapter adapter = new PartHistoryTableAdapter();
+            adapter.Fill(table, StringTable.GetString501() + EscapeQuotes(code) + StringTable.GetString504());
+            // The current reading comes from the group's main row; GetCount throws if the code has
+            // no row, so an unknown code fails here rather than returning an empty list.
+            int current = GetCount(code);
+            foreach (ServiceDataSet.PartHistoryRow row in table)
+            {
+                // A part falls due at StartOdometer + Interval. It is listed when that point lies
+                // in the half-open window (current, current + range]. Example: with current 50000
+                // and range 5000, start 48000 plus interval 6000 gives 54000, which is included. A
+                // part due at exactly 50000 is left out here and appears in GetPartsUpToOdometer
+                // instead, so the two lists never overlap.
+                if (row.StartOdometer + row.Interval <= range + current && row.StartOdometer + row.Interval > current)
+                {
+                    Part part = new Part();
+                    part.SelectedPart = row.PartName;
+                    part.OdometerReading = row.StartOdometer + row.Interval;
+                    parts.Add(part);
+                }
+            }
+            parts.Sort(CompareByOdometer);
+            return parts;
+        }
+
+        public static List<Part> GetPartsUpToOdometer(string code)
+        {
+            List<Part> parts = new List<Part>();
+            ServiceDataSet.PartHistoryDataTable table = new ServiceDataSet.PartHistoryDataTable();
+            PartHistoryTableAdapter adapter = new PartHistoryTableAdapter();
+            adapter.Fill(table, StringTable.GetString501() + EscapeQuotes(code) + StringTable.GetString504());
+            int current = GetCount(code);
+            foreach (ServiceDataSet.PartHistoryRow row in table)
+            {
+                // Parts due at or before the current reading are counted as already due. This is
+                // the complement of the lower bound used in GetPartsWithinOdometer.
+                if (row.StartOdometer + row.Interval <= current)
+                {
+                    Part part = new Part();
+                    part.SelectedPart = row.PartName;
+                    part.OdometerReading = row.StartOdometer + row.Interval;
+                    parts.Add(part);
+                }
+            }
+            parts.Sort(CompareByOdometerReading);
+            return parts;
+        }
+
+        public static Guid GetGuidFromQuery(string key)
+        {
+            ToolDataSet.ToolDataTable table = new ToolDataSet.ToolDataTable();
+            ToolRepository repository = new ToolRepository();
+            // The key argument is not used in the query, so every call returns the Id of the first
+            // row the fixed query yields, and it throws if there is none.
+            repository.Fill(table, StringTable.GetString505());
+            return table[0].Id;
+        }
+
+        public static Guid GetGuidByPair(string name, string code)
+        {
+            ToolDataSet.ToolDataTable table = new ToolDataSet.ToolDataTable();
+            ToolRepository repository = new ToolRepository();
+            repository.Fill(table, StringTable.GetString253() + EscapeQuotes(name) + StringTable.GetString426() + EscapeQuotes(code) + StringTable.GetString241());
+            // Throws when no tool matches the name and code pair.
+            return table[0].Id;
+        }
+
+        private static bool ToolExists(string name)
+        {
+            ToolDataSet.ToolDataTable table = new ToolDataSet.ToolDataTable();
+            ToolRepository repository = new ToolRepository();
+            repository.Fill(table, StringTable.GetString253() + EscapeQuotes(name) + StringTable.GetString241());
+            if (table.Count != 1)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        public static bool HasCodeRowPair(string name, string code)
+        {
+            ToolDataSet.ToolDataTable table = new ToolDataSet.ToolDataTable();
+            ToolRepository repository = new ToolRepository();
+            repository.Fill(table, StringTable.GetString253() + EscapeQuotes(name) + StringTable.GetString426() + EscapeQuotes(code) + StringTable.GetString241());
+            if (table.Count != 1)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        public static int InsertPartRecord(string name, string description, string location, string notes, System.Nullable<decimal> price, System.Nullable<DateTime> purchased, System.Nullable<DateTime> serviced, string vendor, string category, Guid ownerId)
+        {
+            ToolRepository repository = new ToolRepository();
+            // A name already held by exactly one tool blocks the insert, and -1 reports that
+            // nothing was added. The owner argument is not stored; an empty Guid is written
+            // instead.
+            if (!ToolExists(name))
+            {
+                return repository.Insert(Guid.NewGuid(), name, null, description, price, purchased, vendor, category, location, serviced, new System.Nullable<Guid>(Guid.Empty), notes);
+            }
+            return -1;
+        }
+
+        public static int InsertPartRecordAlt(string name, string code, string description, string location, string notes, System.Nullable<decimal> price, System.Nullable<DateTime> purchased, System.Nullable<DateTime> serviced, string vendor, string category, Guid ownerId)
+        {
+            ToolRepository repository = new ToolRepository();
+            // Uniqueness here is checked on the name and code pair, not on the name alone as in
+            // InsertPartRecord.
+            if (!HasCodeRowPair(name, code))
+            {
+                return repository.Insert(Guid.NewGuid(), name, code, description, price, purchased, vendor, category, location, serviced, new System.Nullable<Guid>(Guid.Empty), notes);
+            }
+            return -1;
+        }
+
+        public static int InsertPartRecordByGuid(string name, string code, string description, string location, string notes, System.Nullable<decimal> price, System.Nullable<DateTime> purchased, System.Nullable<DateTime> serviced, string vendor, string category, Guid ownerId)
+        {
+            ToolRepository repository = new ToolRepository();
+            // The row is located by its name and code, so this updates an existing tool and throws
+            // if the pair is absent.
+            Guid id = GetGuidByPair(name, code);
+            return repository.Update(id, name, code, description, price, purchased, vendor, category, location, serviced, new System.Nullable<Guid>(Guid.Empty), notes, id);
+        }
+
+        public static int UpdatePartRecord(Guid id, string name, string code, string description, string location, string notes, System.Nullable<decimal> price, System.Nullable<DateTime> purchased, System.Nullable<DateTime> serviced, string vendor, string category, Guid ownerId)
+        {
+            ToolRepository repository = new ToolRepository();
+            // The id is passed twice: once as the new value and once to pick the row, so the key
+            // itself stays the same.
+            return repository.Update(id, name, code, description, price, purchased, vendor, category, location, serviced, new System.Nullable<Guid>(Guid.Empty), notes, id);
+        }
+
+        public static double GetLatestValue()
+        {
+            try
+            {
+                TypedDataSet.LatestDataTable table = new TypedDataSet.LatestDataTable();
+                TableAdapter adapter = new TableAdapter();
+                adapter.Fill(table);
+                if (table.Count == 0)
+                {
+                    // -1 stands for "no value" both when the table is empty and when the read
+                    // fails, so callers cannot tell the two cases apart.
+                    return -1d;
+                }
+                return table[0].Amount;
+            }
+            catch (Exception)
+            {
+                return -1d;
+            }
+        }
+
+        public static int GetLatestIntValue()
+        {
+            try
+            {
+                TypedDataSet.LatestDataTable table = new TypedDataSet.LatestDataTable();
+                TableAdapter adapter = new TableAdapter();
+                adapter.Fill(table);
+                if (table.Count == 0)
+                {
+                    // The same -1 convention as GetLatestValue, applied to the integer column.
+                    return -1;
+                }
+                return table[0].Number;
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+
+        public static void SaveValue(double amount, int number)
+        {
+            try
+            {
+                TableAdapter adapter = new TableAdapter();
+                // Insert failures are swallowed, so a save that did not happen looks the same to
+                // the caller as one that did.
+                adapter.Insert(amount, number);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Runs a multi-statement script on its own connection, independent of the table adapters.
+        /// </summary>
+        public static void RunScriptStatements(float amount, int number)
+        {
+            string connectionString = WpfShopTracker.Properties.Settings.Default.CarTrackerConnectionString;
+            // Invariant culture keeps the decimal point a dot, so a value of 1.5 is written as 1.5
+            // and not 1,5 on a comma-decimal system.
+            string script = StringTable.GetString506() + amount.ToString(CultureInfo.InvariantCulture) + StringTable.GetString507() + number.ToString() + StringTable.GetString508();
+            using (SqlCeConnection connection = new SqlCeConnection(connectionString))
+            {
+                SqlCeCommand command = new SqlCeCommand();
+                command.Connection = connection;
+                command.Connection.Open();
+                // The script is split on carriage returns and each piece is run as its own
+                // command, because a SQL Server Compact command executes a single statement.
+                string[] statements = script.Split('\r');
+                foreach (string statement in statements)
+                {
+                    try
+                    {
+                        command.CommandText = statement;
+                        command.ExecuteNonQuery();
+                    }
+                    catch (SqlCeException ex)
+                    {
+                        // An error whose text contains this marker stops the remaining statements.
+                        // Any other failure is skipped and the loop moves on to the next
+                        // statement.
+                        if (ex.ToString().Contains(StringTable.GetString509()))
+                        {
+                            return;
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            }
+        }
+
+        private static int CompareByOdometer(Part first, Part second)
+        {
+            // Ascending by due odometer, so the nearest part comes first. CompareByOdometerReading
+            // orders the same way.
+            return first.OdometerReading.CompareTo(second.OdometerReading);
+        }
+
+        private static int CompareByOdometerReading(Part first, Part second)
+        {
+            return first.OdometerReading.CompareTo(second.OdometerReading);
+        }
+
+        private static string EscapeQuotes(string value)
+        {
+            // Single quotes are doubled so a value can sit inside a quoted SQL literal: O'Brien
+            // becomes O''Brien. Null passes through unchanged.
+            return value == null ? null : value.Replace("'", "''");
+        }
+    }
+}
