@@ -147,7 +147,7 @@ namespace DataSetAdapters
             }
             // The screen goes back to view mode only after the call returns. If it throws,
             // ViewMode is never reset and the editable styles stay in place.
-            this.insurance.B();
+            this.insurance.Save();
             this.ViewMode = !this.ViewMode;
 
         }

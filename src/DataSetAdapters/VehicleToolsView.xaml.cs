@@ -5,11 +5,11 @@ using System.Windows.Media;
 using System.Windows.Controls;
 
 using App.Data;
-using App.Model;
 using App.Tabs;
 using App.Utilities;
 using App.Views;
 using DataAccess;
+using D;
 
 namespace DataSetAdapters {
     /// <summary>
@@ -70,7 +70,7 @@ namespace DataSetAdapters {
                 historyView.SetVehicleId(vehicleId);
 
             if(editView != null)
-                editView.SetVehicleId(vehicleId);
+                editView.ToolName = vehicleId;
 
             this.RefreshDataGrid();
         }
@@ -244,10 +244,10 @@ namespace DataSetAdapters {
                     if(editView == null) {
                         editView = new EditView(vehicleId, toolId);
 
-                        editView.SetCallback(new EditView.EditCallback(EditView_Closed));
+                        editView.Saved += new EditView.EditCallback(EditView_Closed);
                     }
                     else
-                        editView.SetToolId(toolId);
+                        editView.LoadTool(toolId);
 
                     if(viewState == ViewState.None)
                         ConnectDataGrid(editView, true);

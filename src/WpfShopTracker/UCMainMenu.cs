@@ -1,7 +1,7 @@
 namespace WpfShopTracker
 {
-    using App.Data;
-    using App.Views;
+    using global::App.Data;
+    using global::App.Views;
     using System.Collections.Generic;
     using System.Windows;
     using System.Windows.Controls;
@@ -63,10 +63,10 @@ namespace WpfShopTracker
 
         private void RecentMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            ConfirmDialog w = new ConfirmDialog();
+            global::App.Tabs.ConfirmDialog w = new global::App.Tabs.ConfirmDialog();
             // Nothing is looked up, reloaded or raised unless this returns true; declining leaves
             // the menu as it was.
-            bool flag = w.A();
+            bool flag = w.Confirm();
             if (flag)
             {
                 MenuItem item = sender as MenuItem;

@@ -4,7 +4,6 @@ using System.Data.SqlServerCe;
 using System.Globalization;
 using System.Windows;
 
-using App.Models;
 using App.Tabs;
 using App.Views;
 using DataAccess;
@@ -157,7 +156,7 @@ namespace App.Data
         public static void InsertPair(string key, string name)
         {
             ThirdTableAdapter adapter = new ThirdTableAdapter();
-            adapter.Insert(key, name);
+            adapter.Delete(key, name);
         }
 
         public static void InsertDatedRecord(string key, string name, string text, DateTime date, bool active, string note)

@@ -205,7 +205,7 @@ namespace App.Tabs {
             }
             // The save runs before the toggle, so ReadMode is entered only after the registration
             // has been written.
-            registration.b();
+            registration.Save();
             ReadMode = !ReadMode;
 		}
 		
@@ -218,7 +218,7 @@ namespace App.Tabs {
             if (_contentLoaded)
                 return;
             _contentLoaded = true;
-			Uri resourceLocator = new Uri(StringTable.fa(), UriKind.Relative);
+			Uri resourceLocator = new Uri(StringTable.GetString664(), UriKind.Relative);
 			Application.LoadComponent(this, resourceLocator);
         }
 

@@ -66,7 +66,7 @@ namespace App.Tabs
             // The second query is keyed on the Id of the first row found by name and record id, so
             // it only runs correctly after the first query has filled Photos.
             filler.Fill(search.PhotoContents, string.Concat(StringTable.GetString552(), search.Photos[0].Id, StringTable.GetString241()));
-            Photo photo = new Photo(search.PhotoContents[0].Id, search.PhotoContents[0].Name);
+            Photo photo = new Photo(search.PhotoContents[0].Photo, search.PhotoContents[0].BLOBGUID);
             // The stream is handed to the bitmap and read during EndInit, which is why it is
             // assigned between BeginInit and EndInit.
             MemoryStream stream = new MemoryStream(photo.Content);
@@ -105,7 +105,7 @@ namespace App.Tabs
         private void DeletePicClick(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             ConfirmDialog dialog = new ConfirmDialog();
-            bool confirmed = dialog.ShowConfirmation();
+            bool confirmed = dialog.Confirm();
             if (confirmed)
             {
                 // After confirmation the photo is only flagged with 0, not deleted.

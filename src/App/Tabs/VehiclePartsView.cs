@@ -14,16 +14,16 @@ namespace App.Tabs
     public partial class VehiclePartsView : UserControl
     {
         private Border selectedBorder;     // Current Border control being managed
-        private x partEditor;          // New part input control
-        private global::App.Data.u historyControl;
-        private global::DataAccess.V detailsControl; // Edit part control
+        private PartEntryControl partEditor;          // New part input control
+        private global::App.Data.PartHistoryView historyControl;
+        private global::DataAccess.PartDetailsView detailsControl; // Edit part control
         private PhotoPreviewControl photoPreview;
         private string vehicleKey;     // Current vehicle ID
         private Guid selectedItemId;       // Current part or consumable ID
 
         // Controller objects for managing DataSets
-        private global::A.PartData partData = new global::A.PartData();    // Holds current car's part and consumable data
-        private global::App.Views.l actionStore = new global::App.Views.l();
+        private global::App.Views.PartData partData = new global::App.Views.PartData();    // Holds current car's part and consumable data
+        private global::DataAccess.CarTypeAdapter actionStore = new global::DataAccess.CarTypeAdapter();
         private global::App.Views.DataStore dataStore = new global::App.Views.DataStore();
         private global::App.Views.DataWriter dataWriter = new global::App.Views.DataWriter();
 
@@ -83,17 +83,17 @@ namespace App.Tabs
 
             if (partEditor != null)
             {
-                partEditor.A(vehicleKey);
+                partEditor.BuildName = vehicleKey;
             }
 
             if (detailsControl != null)
             {
-                detailsControl.A(vehicleKey);
+                detailsControl.SetVehicleId(vehicleKey);
             }
 
             if (historyControl != null)
             {
-                historyControl.A(vehicleKey);
+                historyControl.SetVehicleId(vehicleKey);
             }
 
             // The reference is dropped so the next selection builds a preview for the new vehicle.
@@ -112,13 +112,13 @@ namespace App.Tabs
         /// </summary>
         private void LoadParts()
         {
-            actionStore.a(partData.b, StringTable.GetString319() + vehicleKey + StringTable.en());
-            dataStore.A(partData.a, StringTable.GetString319() + vehicleKey + StringTable.en());
-            dataWriter.A(partData.C, StringTable.GetString321() + vehicleKey + StringTable.en());
+            actionStore.Fill(partData.CarType, StringTable.GetString319() + vehicleKey + StringTable.GetString495());
+            dataStore.FillByPartGuid(partData.PartSubsystems, StringTable.GetString319() + vehicleKey + StringTable.GetString495());
+            dataWriter.Fill(partData.Parts, StringTable.GetString321() + vehicleKey + StringTable.GetString495());
 
             // With zero rows the scroller, header and total are hidden and the hint label is shown
             // instead.
-            if (partData.C.i == 0) // No parts in grid
+            if (partData.Parts.Count == 0) // No parts in grid
             {
                 partsScroller.Visibility = Visibility.Collapsed;
                 partsHeaderLabel.Visibility = Visibility.Collapsed;	// Hide Label containing ScrollViewer grid contents
@@ -134,8 +134,8 @@ namespace App.Tabs
             {
                 // The sum of two column aggregates gives the displayed total. For example, 120.50
                 // and 30.00 show 150.50.
-                decimal totalCost = (decimal)partData.C.Compute(StringTable.GP(), null) + (decimal)partData.C.Compute(StringTable.GV(), null);
-                totalCostLabel.Content = StringTable.Gv() + totalCost.ToString();
+                decimal totalCost = (decimal)partData.Parts.Compute(StringTable.GetString665(), null) + (decimal)partData.Parts.Compute(StringTable.GetString666(), null);
+                totalCostLabel.Content = StringTable.GetString667() + totalCost.ToString();
                 totalCostLabel.Visibility = Visibility.Visible;
 
                 // Remove is harmless when the label is not present.
@@ -147,7 +147,7 @@ namespace App.Tabs
                 partsTree.DataContext = partData;
                 // The tree binds to the default view of one table in partData, so the rows reflect
                 // the latest load.
-                partsTree.ItemsSource = partData.E[StringTable.GetString121()].DefaultView;
+                partsTree.ItemsSource = partData.Tables[StringTable.GetString121()].DefaultView;
             }
         }
 
@@ -190,7 +190,7 @@ namespace App.Tabs
         private void SearchButton_Click(object sender, RoutedEventArgs e)
         {
             // Nothing happens if this control is not inside a TabsPage.
-            TabsPage tabs = global::D.VisualTreeUtil.A<TabsPage>(this);
+            TabsPage tabs = global::D.VisualTreeUtil.FindAncestor<TabsPage>(this);
             if (tabs != null)
             {
                 tabs.CatalogTab.Focus();
@@ -204,7 +204,7 @@ namespace App.Tabs
         private void EditPartButton_Click(object sender, RoutedEventArgs e)
         {
             // Get current selection Border
-            Border border = global::D.VisualTreeUtil.A<Border>((Button)sender);
+            Border border = global::D.VisualTreeUtil.FindAncestor<Border>((Button)sender);
 
             // Reset current, uninitialized selection if none is found
             if (selectedBorder == null)
@@ -308,8 +308,8 @@ namespace App.Tabs
         {
             if (state == ViewState.PartsEditor)
             {
-                partEditor = new x(vehicleKey);
-                partEditor.A(new x.Y(PartEditor_Saved));
+                partEditor = new PartEntryControl(vehicleKey);
+                partEditor.PartAdded += new PartEntryControl.SavedHandler(PartEditor_Saved);
                 // A control is registered only when it is first added from the empty layout.
                 // Switching from another view restores the layout and adds it without registering
                 // again.
@@ -339,12 +339,12 @@ namespace App.Tabs
                 // Initialize and display edit part control
                 if (detailsControl == null)
                 {
-                    detailsControl = new global::DataAccess.V(vehicleKey, selectedItemId);
-                    detailsControl.A(new global::DataAccess.V.v(Details_Saved));
+                    detailsControl = new global::DataAccess.PartDetailsView(vehicleKey, selectedItemId);
+                    detailsControl.SetCallback(new global::DataAccess.PartDetailsView.EditCallback(Details_Saved));
                 }
                 else
                 {
-                    detailsControl.A(selectedItemId);
+                    detailsControl.SetPartId(selectedItemId);
                 }
 
                 // Modify display if required
@@ -370,12 +370,12 @@ namespace App.Tabs
                 // Initialize and display history control
                 if (historyControl == null)
                 {
-                    historyControl = new global::App.Data.u(vehicleKey, selectedItemId);
-                    historyControl.A(new global::App.Data.u.V(Editor_Closed));
+                    historyControl = new global::App.Data.PartHistoryView(vehicleKey, selectedItemId);
+                    historyControl.SetCallback(new global::App.Data.PartHistoryView.HistoryCallback(Editor_Closed));
                 }
                 else
                 {
-                    historyControl.A(selectedItemId);
+                    historyControl.SetPartId(selectedItemId);
                 }
 
                 // Modify display if required
@@ -466,8 +466,8 @@ namespace App.Tabs
         /// </summary>
         private void PartEditor_Saved(object sender, RoutedEventArgs e)
         {
-            WpfShopTracker.UCMainWindow mainWindow = global::D.VisualTreeUtil.A<WpfShopTracker.UCMainWindow>(this);
-            mainWindow.bmp.A(vehicleKey);
+            WpfShopTracker.UCMainWindow mainWindow = global::D.VisualTreeUtil.FindAncestor<WpfShopTracker.UCMainWindow>(this);
+            mainWindow.bmp.ShowName(vehicleKey);
 
             // Restore normal configuration
             this.RestoreLayout();
@@ -478,15 +478,15 @@ namespace App.Tabs
                 this.LoadParts();
             }
 
-            partEditor.a(new x.Y(this.PartEditor_Saved));
+            partEditor.PartAdded -= new PartEntryControl.SavedHandler(this.PartEditor_Saved);
         }
         /// <summary>
         /// After a details save the history view is shown again for the same part.
         /// </summary>
         private void Details_Saved(object sender, RoutedEventArgs e)
         {
-            WpfShopTracker.UCMainWindow mainWindow = global::D.VisualTreeUtil.A<WpfShopTracker.UCMainWindow>(this);
-            mainWindow.bmp.A(vehicleKey);
+            WpfShopTracker.UCMainWindow mainWindow = global::D.VisualTreeUtil.FindAncestor<WpfShopTracker.UCMainWindow>(this);
+            mainWindow.bmp.ShowName(vehicleKey);
 
             // Reload part statistics, if applicable
             if (e.OriginalSource.ToString().Contains("b_Edit_Save"))
@@ -518,15 +518,15 @@ namespace App.Tabs
             // re-adding after RestoreLayout.
             if (register)
             {
-                global::D.B.a(this, control);
+                global::App.Utilities.DataGridLayout.FixDataGridWidth(this, control);
             }
         }
 
         private void DeleteButton_Click(object sender, RoutedEventArgs e)
         {
-            global::App.Views.ConfirmDialog dialog = new global::App.Views.ConfirmDialog();
+            ConfirmDialog dialog = new ConfirmDialog();
 
-            bool confirmed = dialog.A();
+            bool confirmed = dialog.Confirm();
 
             if (confirmed == true)
             {
@@ -541,7 +541,7 @@ namespace App.Tabs
                 {
                     this.RestoreLayout();
                 }
-                dataWriter.A(itemId, vehicleKey);
+                dataWriter.Delete(itemId, vehicleKey);
                 // The reload is needed to recompute the total and to switch to the empty hint once
                 // the last part is gone.
                 this.LoadParts();
@@ -626,7 +626,7 @@ namespace App.Tabs
         private void HistoryButton_Click(object sender, RoutedEventArgs e)
         {
             // Get current selection Border
-            Border border = global::D.VisualTreeUtil.A<Border>((Button)sender);
+            Border border = global::D.VisualTreeUtil.FindAncestor<Border>((Button)sender);
 
             // Reset current, uninitialized selection if none is found
             if (selectedBorder == null)
@@ -667,11 +667,11 @@ namespace App.Tabs
                 }
             }
 
-            // When K.A() returns null, nothing is opened and only the selection styling changes.
-            string context = global::DataAccess.K.A();
+            // When GetSelection() returns null, nothing is opened and only the selection styling changes.
+            string context = global::DataAccess.SelectionStore.GetSelection();
             if (context != null)
             {
-                global::DataAccess.K.A(context, vehicleKey, selectedItemId);
+                global::DataAccess.SelectionStore.SaveSelection(context, vehicleKey, selectedItemId);
                 // The history button keeps an open details view in Details and otherwise shows
                 // History.
                 if (viewState == ViewState.None || viewState == ViewState.PartsEditor)

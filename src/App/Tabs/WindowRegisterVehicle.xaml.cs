@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Converters;
-using WpfShopTracker.Controls;
 using WpfShopTracker.Entities;
 using WpfShopTracker.Model;
 using Utility;
@@ -276,15 +275,15 @@ namespace App.Tabs
             // The args carry the name, the current odometer, and the purchase date, or today when
             // no date was picked.
             D.ServiceRecord e2 = new D.ServiceRecord();
-            e2.VehiclePurchaseOrLeaseDate(NewVehicleObject.Name);
-            e2.VehiclePurchaseOrLeaseDate(Convert.ToInt32(NewVehicleObject.CurrentOdometer));
+            e2.Name = NewVehicleObject.Name;
+            e2.Odometer = Convert.ToInt32(NewVehicleObject.CurrentOdometer);
             if (purchaseDatePicker.Value != null)
             {
-                e2.VehiclePurchaseOrLeaseDate((DateTime)purchaseDatePicker.Value);
+                e2.PurchaseDate = (DateTime)purchaseDatePicker.Value;
             }
             else
             {
-                e2.VehiclePurchaseOrLeaseDate(DateTime.Today);
+                e2.PurchaseDate = DateTime.Today;
             }
             if (Handler != null)
             {

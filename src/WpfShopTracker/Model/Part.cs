@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using App.Data;
 using App.Views;
-using DataModel;
 
 namespace WpfShopTracker.Model
 {

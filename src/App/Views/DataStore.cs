@@ -1,0 +1,20 @@
+using DataAccess;
+
+namespace App.Views
+{
+    /// <summary>
+    /// Reads the subsystems, and the subsystem of each part type.
+    /// </summary>
+    public class DataStore : SqlAdapter
+    {
+        public int Fill(PartData.PowerTrainDataTable table)
+        {
+            return Select(table, "SELECT * FROM Subsystems ORDER BY Name");
+        }
+
+        public int FillByPartGuid(PartData.PartSubsystemsDataTable table, string filter)
+        {
+            return Select(table, "SELECT * FROM " + CarTypeAdapter.PartTypes + filter + ")");
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace DataAccess
+{
+    /// <summary>
+    /// Adds the entries that FirstTableAdapter reads.
+    /// </summary>
+    public class FourthTableAdapter : SqlAdapter
+    {
+        public int Insert(Guid id, Guid? parentId, string name, string text, string details)
+        {
+            return Execute("INSERT INTO Entries (ID, ParentID, Name, Text, Details) VALUES (@p0, @p1, @p2, @p3, @p4)", id, parentId, name, text, details);
+        }
+    }
+}

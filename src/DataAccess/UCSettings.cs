@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+using App.Tabs;
+
+namespace DataAccess
+{
+    /// <summary>
+    /// The registration page.
+    /// </summary>
+    public class UCSettings : UserControl
+    {
+        public UCSettings(string db)
+        {
+            Content = new RegistrationControl(db);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+CREATE TABLE IF NOT EXISTS Vehicles (Name TEXT PRIMARY KEY, Model TEXT, Trim TEXT, Year TEXT, Date DATETIME, Number INTEGER, BLOBGUID TEXT);
+CREATE TABLE IF NOT EXISTS Models (Make TEXT, Model TEXT, Trim TEXT, Year TEXT);
+CREATE TABLE IF NOT EXISTS Entries (ID TEXT PRIMARY KEY, ParentID TEXT, Name TEXT, Text TEXT, Details TEXT);
+CREATE TABLE IF NOT EXISTS AttributeNames (Name TEXT PRIMARY KEY, Text TEXT);
+CREATE TABLE IF NOT EXISTS Attributes (Vehicle TEXT, Name TEXT, Value TEXT, Date DATETIME, Active INTEGER, Note TEXT);
+CREATE TABLE IF NOT EXISTS Subsystems (Name TEXT PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS Statuses (Name TEXT PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS PartTypes (ID TEXT PRIMARY KEY, Name TEXT, Subsystem TEXT, Description TEXT, Flag INTEGER);
+CREATE TABLE IF NOT EXISTS Parts (PartID TEXT, Vehicle TEXT, Manuf TEXT, Price NUMERIC, DatePurchased DATETIME, WarrantyLength TEXT, Status TEXT, Description TEXT, PartOdometer INTEGER, Quantity INTEGER, NextRevision INTEGER, LaborPrice NUMERIC, ManufPartID TEXT, PhotoGuid TEXT, Retailer TEXT, Kind INTEGER, DateAcquired DATETIME DEFAULT CURRENT_TIMESTAMP, PRIMARY KEY (PartID, Vehicle));
+CREATE TABLE IF NOT EXISTS History (Code TEXT, ID TEXT, Name TEXT, Value TEXT, Date DATETIME DEFAULT CURRENT_TIMESTAMP);
+CREATE TABLE IF NOT EXISTS Tools (Id TEXT PRIMARY KEY, Name TEXT, code TEXT, description TEXT, Price NUMERIC, purchased DATETIME, vendor TEXT, category TEXT, location TEXT, serviced DATETIME, owner TEXT, notes TEXT);
+CREATE TABLE IF NOT EXISTS Photos (BLOBGUID TEXT PRIMARY KEY, VehicleName TEXT, PartID TEXT, Photo BLOB, Flag INTEGER);
+CREATE TABLE IF NOT EXISTS Notes (VehicleName TEXT PRIMARY KEY, Notes TEXT);
+CREATE TABLE IF NOT EXISTS Insurance (Vehicle TEXT PRIMARY KEY, Insurer TEXT, PolicyNumber TEXT, Provider TEXT, Coverage TEXT, StartDate DATETIME, EndDate DATETIME, Amount TEXT, Premium TEXT, Notes TEXT, Status TEXT);
+CREATE TABLE IF NOT EXISTS Registration (Name TEXT PRIMARY KEY, Number TEXT, Authority TEXT, Date DATETIME);
+CREATE TABLE IF NOT EXISTS Latest (Amount REAL, Number INTEGER);
+INSERT OR IGNORE INTO Subsystems (Name) VALUES ('Engine'), ('Transmission'), ('Brakes'), ('Suspension'), ('Electrical'), ('Body'), ('Interior');
+INSERT OR IGNORE INTO Vehicles (Name, Model, Trim, Year, Date, Number) VALUES ('Sample Vehicle', 'Sample', 'Base', '2010', CURRENT_TIMESTAMP, 0);

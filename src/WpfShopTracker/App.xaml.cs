@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace WpfShopTracker
+{
+    public partial class App : Application
+    {
+    }
+}
