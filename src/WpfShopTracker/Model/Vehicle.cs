@@ -12,6 +12,7 @@ namespace WpfShopTracker.Model
         private string m_name;
         private int m_size;
         private int m_current;
+        private int m_odometer;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -24,12 +25,13 @@ namespace WpfShopTracker.Model
         public Vehicle(string name, int size, int current)
         {
             m_name = name;
+            m_odometer = PartsData.FindValue(name);
             m_size = size;
             m_current = current;
         }
 
         /// <summary>
-        /// Setting the name, even to the same one, also refreshes the odometer shown for it.
+        /// Setting the name, even to the same one, reloads the vehicle's stored odometer.
         /// </summary>
         public string Name
         {
@@ -37,14 +39,23 @@ namespace WpfShopTracker.Model
             set
             {
                 m_name = value;
+                m_odometer = PartsData.FindValue(value);
                 NotifyPropertyChanged("Name");
                 NotifyPropertyChanged("Odometer");
             }
         }
 
+        /// <summary>
+        /// The odometer shown; the odometer box writes what is typed here before it is stored.
+        /// </summary>
         public int Odometer
         {
-            get { return PartsData.FindValue(m_name); }
+            get { return m_odometer; }
+            set
+            {
+                m_odometer = value;
+                NotifyPropertyChanged("Odometer");
+            }
         }
 
         public int Size
