@@ -1,13 +1,15 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using WpfShopTracker.Model;
 
 namespace App.Data
 {
     /// <summary>
-    /// The chosen tool's details, read-only.
+    /// The chosen tool's details, read-only, with a button that opens the tool's form and one that
+    /// closes.
     /// </summary>
-    public class HistoryView : UserControl
+    public partial class HistoryView : UserControl
     {
         public delegate void HistoryCallback(object sender, RoutedEventArgs e);
         private HistoryCallback handler;
@@ -16,8 +18,9 @@ namespace App.Data
 
         public HistoryView(string vehicleId, Guid toolId)
         {
+            InitializeComponent();
             this.vehicleId = vehicleId;
-            this.toolId = toolId;
+            SetToolId(toolId);
         }
 
         public void SetCallback(HistoryCallback callback)
@@ -33,6 +36,26 @@ namespace App.Data
         public void SetToolId(Guid toolId)
         {
             this.toolId = toolId;
+            DataContext = new Tool(toolId, vehicleId);
+        }
+
+        /// <summary>
+        /// The edit carries the marker that tells the owner to open the tool's form.
+        /// </summary>
+        private void EditButton_Click(object sender, RoutedEventArgs e)
+        {
+            if (handler != null)
+            {
+                handler(this, new RoutedEventArgs(e.RoutedEvent, StringTable.GetString248()));
+            }
+        }
+
+        private void CloseButton_Click(object sender, RoutedEventArgs e)
+        {
+            if (handler != null)
+            {
+                handler(this, e);
+            }
         }
     }
 }

@@ -1,13 +1,15 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using WpfShopTracker.Model;
 
 namespace App.Data
 {
     /// <summary>
-    /// The chosen part's details, read-only.
+    /// The chosen part's details, read-only, with a button that opens the details form and one
+    /// that closes.
     /// </summary>
-    public class PartHistoryView : UserControl
+    public partial class PartHistoryView : UserControl
     {
         public delegate void HistoryCallback(object sender, RoutedEventArgs e);
         private HistoryCallback handler;
@@ -16,8 +18,9 @@ namespace App.Data
 
         public PartHistoryView(string vehicleId, Guid partId)
         {
+            InitializeComponent();
             this.vehicleId = vehicleId;
-            this.partId = partId;
+            SetPartId(partId);
         }
 
         public void SetCallback(HistoryCallback callback)
@@ -33,6 +36,19 @@ namespace App.Data
         public void SetPartId(Guid partId)
         {
             this.partId = partId;
+            DataContext = new Part(partId, vehicleId);
+        }
+
+        /// <summary>
+        /// The callback's source is the name of the button clicked, which tells the owner where to
+        /// go next.
+        /// </summary>
+        private void Button_Click(object sender, RoutedEventArgs e)
+        {
+            if (handler != null)
+            {
+                handler(this, new RoutedEventArgs(e.RoutedEvent, ((Button)sender).Name));
+            }
         }
     }
 }

@@ -1,20 +1,24 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
+using WpfShopTracker.Model;
 
 namespace App.Data
 {
     /// <summary>
-    /// A form for a new tool of the vehicle.
+    /// A form for a new tool of the vehicle, with a button that stores it and one that closes.
     /// </summary>
-    public class SummaryView : UserControl
+    public partial class SummaryView : UserControl
     {
         public delegate void SummaryCallback(object sender, RoutedEventArgs e);
         private SummaryCallback handler;
         private string vehicleId;
+        private Tool tool;
 
         public SummaryView(string vehicleId)
         {
-            this.vehicleId = vehicleId;
+            InitializeComponent();
+            SetVehicleId(vehicleId);
         }
 
         public void AddCallback(SummaryCallback callback)
@@ -30,6 +34,32 @@ namespace App.Data
         public void SetVehicleId(string vehicleId)
         {
             this.vehicleId = vehicleId;
+            tool = new Tool(Guid.Empty, vehicleId);
+            DataContext = tool;
+        }
+
+        /// <summary>
+        /// Stores the tool with the vehicle as its code; the owner then reloads its list.
+        /// </summary>
+        private void SaveButton_Click(object sender, RoutedEventArgs e)
+        {
+            PartsData.InsertPartRecordAlt(tool.Name, vehicleId, tool.Manufacturer, tool.ManufID, tool.Retailer, decimal.Parse(tool.Price), tool.PurchaseDate,
+                                          tool.LastCalibratedDate, tool.Warranty, tool.Comments, Guid.Empty);
+            if (handler != null)
+            {
+                handler(this, e);
+            }
+        }
+
+        /// <summary>
+        /// A close carries the marker that tells the owner nothing changed.
+        /// </summary>
+        private void CloseButton_Click(object sender, RoutedEventArgs e)
+        {
+            if (handler != null)
+            {
+                handler(this, new RoutedEventArgs(e.RoutedEvent, StringTable.GetString249()));
+            }
         }
     }
 }

@@ -166,7 +166,7 @@ namespace App.Tabs
 
                 for (int i = 0; i < panel.Children.Count; i++)
                 {
-                    if (panel.Children[i].GetType().Name == "Button_Delete")
+                    if (panel.Children[i].GetType().Name == "Button")
                     {
                         (panel.Children[i] as Button).Visibility = Visibility.Collapsed;
                     }
@@ -222,7 +222,7 @@ namespace App.Tabs
 
                 for (int i = 0; i < previousPanel.Children.Count; i++)
                 {
-                    if (previousPanel.Children[i].GetType().Name == "Button_Delete")
+                    if (previousPanel.Children[i].GetType().Name == "Button")
                     {
                         (previousPanel.Children[i] as Button).Visibility = Visibility.Collapsed;
                     }
@@ -238,7 +238,7 @@ namespace App.Tabs
             StackPanel panel = selectedBorder.Child as StackPanel;
             for (int i = 0; i < panel.Children.Count; i++)
             {
-                if (panel.Children[i].GetType().Name.ToString() == "textBlock_RO_ID")
+                if (panel.Children[i].GetType().Name.ToString() == "TextBox")
                 {
                     // remember to turn this back into A Guid for the Edit controls!
                     selectedItemId = new Guid((panel.Children[i] as TextBox).Text);
@@ -276,7 +276,7 @@ namespace App.Tabs
 
                     for (int i = 0; i < previousPanel.Children.Count; i++)
                     {
-                        if (previousPanel.Children[i].GetType().Name == "Button_Delete")
+                        if (previousPanel.Children[i].GetType().Name == "Button")
                         {
                             (previousPanel.Children[i] as Button).Visibility = Visibility.Collapsed;
                         }
@@ -292,7 +292,7 @@ namespace App.Tabs
                 StackPanel panel = selectedBorder.Child as StackPanel;
                 for (int i = 0; i < panel.Children.Count; i++)
                 {
-                    if (panel.Children[i].GetType().Name.ToString() == "textBlock_RO_ID")
+                    if (panel.Children[i].GetType().Name.ToString() == "TextBox")
                     {
                         // remember to turn this back into A Guid for the Edit controls!
                         selectedItemId = new Guid((panel.Children[i] as TextBox).Text);
@@ -451,7 +451,7 @@ namespace App.Tabs
 
             for (int i = 0; i < panel.Children.Count; i++)
             {
-                if (panel.Children[i].GetType().Name == "Button_Delete")
+                if (panel.Children[i].GetType().Name == "Button")
                 {
                     (panel.Children[i] as Button).Visibility = Visibility.Collapsed;
                 }
@@ -644,7 +644,7 @@ namespace App.Tabs
 
                 for (int i = 0; i < previousPanel.Children.Count; i++)
                 {
-                    if (previousPanel.Children[i].GetType().Name == "Button_Delete")
+                    if (previousPanel.Children[i].GetType().Name == "Button")
                     {
                         (previousPanel.Children[i] as Button).Visibility = Visibility.Collapsed;
                     }
@@ -660,7 +660,7 @@ namespace App.Tabs
             StackPanel panel = selectedBorder.Child as StackPanel;
             for (int i = 0; i < panel.Children.Count; i++)
             {
-                if (panel.Children[i].GetType().Name.ToString() == "textBlock_RO_ID")
+                if (panel.Children[i].GetType().Name.ToString() == "TextBox")
                 {
                     // remember to turn this back into A Guid for the Edit controls!
                     selectedItemId = new Guid((panel.Children[i] as TextBox).Text);
