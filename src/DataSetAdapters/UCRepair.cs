@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using App.Views;
 
 namespace DataSetAdapters
 {
@@ -17,6 +18,12 @@ namespace DataSetAdapters
         public void ChangeCurrentDB(string db)
         {
             currentDB = db;
+            DockPanel panel = new DockPanel();
+            InsuranceView insurance = new InsuranceView(db);
+            DockPanel.SetDock(insurance, Dock.Right);
+            panel.Children.Add(insurance);
+            panel.Children.Add(new LegalNotesView(db));
+            Content = panel;
         }
     }
 }
