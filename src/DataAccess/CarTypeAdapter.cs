@@ -9,11 +9,14 @@ namespace DataAccess
     /// </summary>
     public class CarTypeAdapter : SqlAdapter
     {
-        internal const string PartTypes = "(SELECT DISTINCT ID, Name, Subsystem, Description, Flag FROM (SELECT PartTypes.*, Parts.Vehicle FROM PartTypes LEFT JOIN Parts ON Parts.PartID = PartTypes.ID) WHERE ";
+        internal static string SelectPartTypes(string filter)
+        {
+            return "SELECT DISTINCT ID, Name, Subsystem, Description, Flag FROM (SELECT PartTypes.*, Parts.Vehicle FROM PartTypes LEFT JOIN Parts ON Parts.PartID = PartTypes.ID) WHERE " + filter;
+        }
 
         public int Fill(PartData.CarTypeDataTable table, string filter)
         {
-            return Select(table, "SELECT * FROM " + PartTypes + filter + ")");
+            return Select(table, SelectPartTypes(filter));
         }
 
         public int Insert(Guid id, string subsystem, string name, string description, bool flag)

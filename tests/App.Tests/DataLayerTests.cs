@@ -201,6 +201,33 @@ namespace App.Tests
         }
 
         [Fact]
+        public void PartTypesAreListedOnceAndByTheVehiclesThatHaveThem()
+        {
+            TestDatabase.Create();
+            PartsData.InsertRecord("Blue Van", "Transit", "LWB", "2004", DateTime.Now, 120000);
+            Guid filter = Guid.NewGuid(), plug = Guid.NewGuid();
+            new CarTypeAdapter().Insert(filter, "Engine", "Oil filter", null, true);
+            new CarTypeAdapter().Insert(plug, "Engine", "Spark plug", null, true);
+            DataWriter writer = new DataWriter();
+            writer.Update(filter, Sample, null, null, null, null, null, null, 1000, 1, 5000, null, null, null, null, 0);
+            writer.Update(filter, "Blue Van", null, null, null, null, null, null, 118000, 1, 10000, null, null, null, null, 0);
+
+            PartData.CarTypeDataTable types = new PartData.CarTypeDataTable();
+            Assert.Equal(2, new CarTypeAdapter().Fill(types, "Subsystem = 'Engine'"));
+            Assert.Equal(1, new CarTypeAdapter().Fill(types, "Vehicle = 'Blue Van'"));
+            Assert.Equal("Oil filter", types[0].Text);
+            PartData.PartSubsystemsDataTable subsystems = new PartData.PartSubsystemsDataTable();
+            new DataStore().FillByPartGuid(subsystems, "ID = '" + plug + "'");
+            Assert.Equal("Engine", subsystems[0].Subsystem);
+
+            ServiceDataSet.PartHistoryDataTable history = new ServiceDataSet.PartHistoryDataTable();
+            Assert.Equal(1, new PartHistoryTableAdapter().Fill(history, "Vehicle = 'Blue Van'"));
+            Assert.Equal("Oil filter", history[0].PartName);
+            Assert.Equal(118000, history[0].StartOdometer);
+            Assert.Equal(10000, history[0].Interval);
+        }
+
+        [Fact]
         public void TheTrimLookupGivesEachTrimOfTheModelOnce()
         {
             TestDatabase.Create();

@@ -14,7 +14,7 @@ namespace App.Views
 
         public int FillByPartGuid(PartData.PartSubsystemsDataTable table, string filter)
         {
-            return Select(table, "SELECT * FROM " + CarTypeAdapter.PartTypes + filter + ")");
+            return Select(table, CarTypeAdapter.SelectPartTypes(filter));
         }
     }
 }
