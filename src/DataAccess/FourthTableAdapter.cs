@@ -7,9 +7,9 @@ namespace DataAccess
     /// </summary>
     public class FourthTableAdapter : SqlAdapter
     {
-        public int Insert(Guid id, Guid? parentId, string name, string text, string details)
+        public int Insert(Guid id, string key, string name, string text, string details)
         {
-            return Execute("INSERT INTO Entries (ID, ParentID, Name, Text, Details) VALUES (@p0, @p1, @p2, @p3, @p4)", id, parentId, name, text, details);
+            return Execute("INSERT INTO Entries (ID, ParentID, Name, Text, Details) VALUES (@p0, @p1, @p2, @p3, @p4)", id, key, name, text, details);
         }
     }
 }

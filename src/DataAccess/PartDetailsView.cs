@@ -47,7 +47,10 @@ namespace DataAccess
         /// </summary>
         private void SaveButton_Click(object sender, RoutedEventArgs e)
         {
-            PartsData.SaveRecordWithGuid(part.SelectedPart, part.SelectedSubsystem, vehicleId, part.Manufacturer, decimal.Parse(part.PurchasePrice), decimal.Parse(part.LaborPrice),
+            decimal purchasePrice, laborPrice;
+            if (!decimal.TryParse(part.PurchasePrice, out purchasePrice) || !decimal.TryParse(part.LaborPrice, out laborPrice))
+                return;
+            PartsData.SaveRecordWithGuid(part.SelectedPart, part.SelectedSubsystem, vehicleId, part.Manufacturer, purchasePrice, laborPrice,
                                          part.DateAcquired, part.WarrantyLength, part.Description, part.CurrentStatus, part.OdometerReading, part.Quantity, part.NextRevision,
                                          part.ManufPartID, part.PhotoGuid, part.Retailer, 0);
             CloseButton_Click(sender, e);

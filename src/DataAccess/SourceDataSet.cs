@@ -20,7 +20,7 @@ namespace DataAccess
         public class FirstDataTable : TypedTable<FirstRow>
         {
             public FirstDataTable()
-                : base("Entries", "ID", typeof(Guid), "ParentID", typeof(Guid), "Name", typeof(string), "Text", typeof(string), "Details", typeof(string))
+                : base("Entries", "ID", typeof(Guid), "ParentID", typeof(string), "Name", typeof(string), "Text", typeof(string), "Details", typeof(string))
             {
             }
         }

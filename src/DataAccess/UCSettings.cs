@@ -10,6 +10,11 @@ namespace DataAccess
     {
         public UCSettings(string db)
         {
+            ChangeCurrentDB(db);
+        }
+
+        public void ChangeCurrentDB(string db)
+        {
             Content = new RegistrationControl(db);
         }
     }

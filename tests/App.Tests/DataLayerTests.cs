@@ -66,7 +66,7 @@ namespace App.Tests
         {
             TestDatabase.Create();
 
-            PartsData.InsertGuidRecord("ignored", "Oil", "5W-30", "every 10000");
+            PartsData.InsertGuidRecord("Sample Vehicle", "Oil", "5W-30", "every 10000");
 
             SourceDataSet.FirstDataTable entries = new SourceDataSet.FirstDataTable();
             new FirstTableAdapter().Fill(entries);

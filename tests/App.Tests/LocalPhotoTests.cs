@@ -43,7 +43,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void DeletingStepsBackAndClearsTheMainPhotoAfterTheLast()
+        public void DeletingStepsBackMovesTheMainPhotoAndClearsItAfterTheLast()
         {
             TestDatabase.Create();
             Guid first = Guid.NewGuid(), second = Guid.NewGuid();
@@ -57,6 +57,7 @@ namespace App.Tests
             Assert.Equal(1, local.PhotoCount);
             Assert.Equal(second, local.VisiblePhotos[local.CurrentIndex].Guid);
             Assert.Equal(1, new LocalPhoto(Sample).PhotoCount);
+            Assert.Equal(second, MainPhoto());
 
             local.DeleteCurrentPhoto();
 

@@ -94,7 +94,8 @@ namespace App.Data
         /// </summary>
         public void DeleteCurrentPhoto()
         {
-            PhotosAdapter.DeleteQuery(list_full[currentPhoto].Guid);
+            Guid deleted = list_full[currentPhoto].Guid;
+            PhotosAdapter.DeleteQuery(deleted);
             list_full.RemoveAt(currentPhoto);
             list.RemoveAt(currentPhoto);
 
@@ -108,8 +109,12 @@ namespace App.Data
                 else
                     currentPhoto = currentPhoto - 1;
 
-                if (list_full[currentPhoto].Guid == img_auto_guid)
-                    autoAdapter.SetBlobGUID(list_full[currentPhoto].Guid, vehicleName);
+                // A deleted main photo hands the main-photo link on to the new current one.
+                if (deleted == img_auto_guid)
+                {
+                    img_auto_guid = list_full[currentPhoto].Guid;
+                    autoAdapter.SetBlobGUID(img_auto_guid, vehicleName);
+                }
             }
             else
             {

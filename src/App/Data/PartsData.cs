@@ -135,7 +135,7 @@ namespace App.Data
         public static void InsertGuidRecord(string key, string name, string text, string details)
         {
             FourthTableAdapter adapter = new FourthTableAdapter();
-            adapter.Insert(Guid.NewGuid(), null, name, text, details);
+            adapter.Insert(Guid.NewGuid(), key, name, text, details);
         }
 
         public static void InsertTimedRecord(string key, string name, string text, string details, string note)
@@ -616,7 +616,7 @@ namespace App.Data
             string script = StringTable.GetString506() + amount.ToString(CultureInfo.InvariantCulture) + StringTable.GetString507() + number.ToString() + StringTable.GetString508();
             using (SqlCeConnection connection = new SqlCeConnection(connectionString))
             {
-                SqlCeCommand command = new SqlCeCommand();
+                using SqlCeCommand command = new SqlCeCommand();
                 command.Connection = connection;
                 command.Connection.Open();
                 // The script is split on carriage returns and each piece is run as its own

@@ -43,7 +43,10 @@ namespace App.Data
         /// </summary>
         private void SaveButton_Click(object sender, RoutedEventArgs e)
         {
-            PartsData.InsertPartRecordAlt(tool.Name, vehicleId, tool.Manufacturer, tool.ManufID, tool.Retailer, decimal.Parse(tool.Price), tool.PurchaseDate,
+            decimal price;
+            if (!decimal.TryParse(tool.Price, out price))
+                return;
+            PartsData.InsertPartRecordAlt(tool.Name, vehicleId, tool.Manufacturer, tool.ManufID, tool.Retailer, price, tool.PurchaseDate,
                                           tool.LastCalibratedDate, tool.Warranty, tool.Comments, Guid.Empty);
             if (handler != null)
             {

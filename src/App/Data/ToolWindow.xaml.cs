@@ -77,9 +77,12 @@ namespace App.Data
                 return;
             }
             // Price is kept as text on the tool and turned into a decimal only here; text that
-            // does not parse throws out of this handler.
+            // does not parse stops the save like a validation error.
+            decimal price;
+            if (!decimal.TryParse(ToolObject.Price, out price))
+                return;
             PartsData.UpdatePartRecord(ToolObject.Id, ToolObject.Name, ToolName, ToolObject.Manufacturer, ToolObject.ManufID,
-                                         ToolObject.Retailer, decimal.Parse(ToolObject.Price), ToolObject.PurchaseDate, ToolObject.LastCalibratedDate, ToolObject.Warranty, ToolObject.Comments, Guid.Empty );
+                                         ToolObject.Retailer, price, ToolObject.PurchaseDate, ToolObject.LastCalibratedDate, ToolObject.Warranty, ToolObject.Comments, Guid.Empty );
 
             // Subscribers are notified only after the update call has returned.
             if (Handler != null)

@@ -197,10 +197,10 @@ namespace App.Tabs {
         /// Toggles the Control between ReadMode and WriteMode if Control is valid.
         /// </summary>
 		private void SaveAndToggle() {
-            // Only PrimaryTextBox, HeaderLabel and DateField are checked for errors; while any of
+            // PrimaryTextBox, SecondaryTextBox and DateField are checked for errors; while any of
             // them shows one, the click does nothing and the control stays in WriteMode, so no
             // save happens.
-            if (Validation.GetHasError(PrimaryTextBox) || Validation.GetHasError(HeaderLabel) || Validation.GetHasError(DateField)) {
+            if (Validation.GetHasError(PrimaryTextBox) || Validation.GetHasError(SecondaryTextBox) || Validation.GetHasError(DateField)) {
                 return;
             }
             // The save runs before the toggle, so ReadMode is entered only after the registration

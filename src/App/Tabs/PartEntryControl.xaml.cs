@@ -75,7 +75,7 @@ namespace App.Tabs
                     NewPartNameTextBox.Focus();
                     return;
                 }
-                // The entry at index 0 is the one the save check at 107 treats as "no part
+                // The entry at index 0 is the one the save check in SaveButton_Click treats as "no part
                 // chosen".
                 partNames.Insert(0, StringTable.GetString662());
                 PartComboBox.ItemsSource = partNames;
@@ -106,10 +106,15 @@ namespace App.Tabs
         {
             if (Validation.GetHasError(NewPartNameTextBox) || Validation.GetHasError(PurchasePriceTextBox) || Validation.GetHasError(LaborPriceTextBox) || Validation.GetHasError(WarrantyLengthTextBox) || Validation.GetHasError(OdometerTextBox) || Validation.GetHasError(PurchaseDatePicker) || Validation.GetHasError(RetailerTextBox) || Validation.GetHasError(QuantityTextBox) || Validation.GetHasError(ManufacturerPartIdTextBox) || Validation.GetHasError(ManufacturerTextBox) || Validation.GetHasError(WarrantyLengthInputTextBox))
                 return;
-            if (PartComboBox.SelectedValue == null)
+            // Saving needs either a real list entry or a typed name; a subsystem with no parts
+            // leaves the list empty, so only the typed name counts there.
+            if (PartComboBox.SelectedValue == null && NewPartNameTextBox.Text == StringTable.GetString2())
                 return;
-            // Saving needs either a real list entry or a typed name.
-            if (PartComboBox.SelectedValue.ToString() == StringTable.GetString662() && NewPartNameTextBox.Text == StringTable.GetString2())
+            if (PartComboBox.SelectedValue != null && PartComboBox.SelectedValue.ToString() == StringTable.GetString662() && NewPartNameTextBox.Text == StringTable.GetString2())
+                return;
+            // Price text that is not a number stops the save like a validation error.
+            decimal purchasePrice, laborPrice;
+            if (!decimal.TryParse(part.PurchasePrice, out purchasePrice) || !decimal.TryParse(part.LaborPrice, out laborPrice))
                 return;
 
             // That text is stored as null instead.
@@ -128,12 +133,10 @@ namespace App.Tabs
                 if (!confirmed)
                     return;
 
-                // decimal.Parse throws on text that is not a number, and nothing here catches it,
-                // so the price fields must already hold numeric text.
-                PartsData.SaveRecordWithGuid(partName, part.SelectedSubsystem, buildName, part.Manufacturer, decimal.Parse(part.PurchasePrice), decimal.Parse(part.LaborPrice), PurchaseDatePicker.Value, part.WarrantyLength, part.Description, warrantyText, part.OdometerReading, part.Quantity, null, part.ManufPartID, Guid.Empty, part.Retailer, 0);
+                PartsData.SaveRecordWithGuid(partName, part.SelectedSubsystem, buildName, part.Manufacturer, purchasePrice, laborPrice, PurchaseDatePicker.Value, part.WarrantyLength, part.Description, warrantyText, part.OdometerReading, part.Quantity, null, part.ManufPartID, Guid.Empty, part.Retailer, 0);
             }
             else
-                PartsData.SaveFullRecord(partName, part.SelectedSubsystem, buildName, part.Manufacturer, decimal.Parse(part.PurchasePrice), decimal.Parse(part.LaborPrice), PurchaseDatePicker.Value, part.WarrantyLength, part.Description, warrantyText, part.OdometerReading, part.Quantity, null, part.ManufPartID, null, part.Retailer, 0);
+                PartsData.SaveFullRecord(partName, part.SelectedSubsystem, buildName, part.Manufacturer, purchasePrice, laborPrice, PurchaseDatePicker.Value, part.WarrantyLength, part.Description, warrantyText, part.OdometerReading, part.Quantity, null, part.ManufPartID, null, part.Retailer, 0);
             // PartId is set before listeners are notified, so a PartAdded handler can read the
             // saved record's id. It stays Guid.Empty if the control is closed without saving.
             partId = PartsData.GetGuidForKey(partName, part.SelectedSubsystem);

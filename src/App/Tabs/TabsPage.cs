@@ -52,8 +52,7 @@ namespace App.Tabs
         }
 
         /// <summary>
-        /// Pushes the new database to every page at once, not only the visible one; InventoryView
-        /// is the one page never updated here.
+        /// Pushes the new database to every page at once, not only the visible one.
         /// </summary>
         public void UpdateContext(string currdb)
         {
@@ -66,6 +65,7 @@ namespace App.Tabs
             ToolsPage.SetVehicleId(currdb);
             PhotosPage.ChangeCurrentDB(currdb);
             ItemsPage.ContextName = currdb;
+            InventoryView.ChangeCurrentDB(currdb);
         }
 
         /// <summary>
@@ -135,13 +135,14 @@ namespace App.Tabs
         {
             try
             {
-                System.Diagnostics.Process.Start(StringTable.GetString568());
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(StringTable.GetString568()) { UseShellExecute = true });
             }
             catch
             {
                 MessageBox.Show(StringTable.GetString569(), StringTable.GetString570());
                 string targetURL = StringTable.GetString571();
                 System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo(targetURL);
+                info.UseShellExecute = true;
                 // This second start is outside the try, so a failure here is not caught.
                 System.Diagnostics.Process.Start(info);
             }

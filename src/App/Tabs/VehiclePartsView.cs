@@ -112,9 +112,11 @@ namespace App.Tabs
         /// </summary>
         private void LoadParts()
         {
-            actionStore.Fill(partData.CarType, StringTable.GetString319() + vehicleKey + StringTable.GetString495());
-            dataStore.FillByPartGuid(partData.PartSubsystems, StringTable.GetString319() + vehicleKey + StringTable.GetString495());
-            dataWriter.Fill(partData.Parts, StringTable.GetString321() + vehicleKey + StringTable.GetString495());
+            // Single quotes are doubled because the name is placed inside a quoted filter string.
+            string escapedKey = (vehicleKey ?? string.Empty).Replace("'", "''");
+            actionStore.Fill(partData.CarType, StringTable.GetString319() + escapedKey + StringTable.GetString495());
+            dataStore.FillByPartGuid(partData.PartSubsystems, StringTable.GetString319() + escapedKey + StringTable.GetString495());
+            dataWriter.Fill(partData.Parts, StringTable.GetString321() + escapedKey + StringTable.GetString495());
 
             // With zero rows the scroller, header and total are hidden and the hint label is shown
             // instead.

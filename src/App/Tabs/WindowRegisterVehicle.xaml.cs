@@ -261,15 +261,18 @@ namespace App.Tabs
             }
             catch (Exception exc)
             {
-                // The store-failure message is shown only when the exception text contains
-                // DataStoreMessageTest.
+                // The store-failure message is shown when the exception text contains
+                // DataStoreMessageTest; any other error shows its own message. Either way the
+                // vehicle is not reported as saved.
                 if (exc.ToString().Contains(MaintenanceConstants.DataStoreMessageTest))
                 {
                     statusLabel.Content = xxswitch.GetLabel(xxswitch.Manager.regveh5);
                     statusLabel.Visibility = Visibility.Visible;
                     return;
                 }
-               
+                statusLabel.Content = exc.Message;
+                statusLabel.Visibility = Visibility.Visible;
+                return;
             }
             statusLabel.Visibility = Visibility.Hidden;
             // The args carry the name, the current odometer, and the purchase date, or today when

@@ -51,8 +51,8 @@ namespace App.Views
             if (textBox != null)
             {
                 // Keeps a 20-unit margin inside the panel, so a 500-wide panel caps the text box
-                // at 480. On a panel narrower than 20 the result is negative.
-                textBox.MaxWidth = ContentPanel.ActualWidth - 20;
+                // at 480. On a panel narrower than 20 the cap is 0.
+                textBox.MaxWidth = System.Math.Max(0, ContentPanel.ActualWidth - 20);
             }
         }
     }
