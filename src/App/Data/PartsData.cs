@@ -658,7 +658,7 @@ namespace App.Data
             return first.OdometerReading.CompareTo(second.OdometerReading);
         }
 
-        private static string EscapeQuotes(string value)
+        internal static string EscapeQuotes(string value)
         {
             // Single quotes are doubled so a value can sit inside a quoted SQL literal: O'Brien
             // becomes O''Brien. Null passes through unchanged.

@@ -112,8 +112,8 @@ namespace App.Tabs
         /// </summary>
         private void LoadParts()
         {
-            // Single quotes are doubled because the name is placed inside a quoted filter string.
-            string escapedKey = (vehicleKey ?? string.Empty).Replace("'", "''");
+            // The name is placed inside a quoted filter string.
+            string escapedKey = global::App.Data.PartsData.EscapeQuotes(vehicleKey);
             actionStore.Fill(partData.CarType, StringTable.GetString319() + escapedKey + StringTable.GetString495());
             dataStore.FillByPartGuid(partData.PartSubsystems, StringTable.GetString319() + escapedKey + StringTable.GetString495());
             dataWriter.Fill(partData.Parts, StringTable.GetString321() + escapedKey + StringTable.GetString495());

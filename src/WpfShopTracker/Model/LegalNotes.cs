@@ -36,11 +36,11 @@ namespace WpfShopTracker.Model
         private void CreateNotes()
         {
             m_vehicleAdapter.UpdateNotes(m_vehicleName, StringTable.GetString2());
-            m_vehicleAdapter.FillByVehicleName(m_vehicleInfoSet, StringTable.GetString240() + (m_vehicleName ?? string.Empty).Replace("'", "''") + StringTable.GetString241());
+            m_vehicleAdapter.FillByVehicleName(m_vehicleInfoSet, StringTable.GetString240() + global::App.Data.PartsData.EscapeQuotes(m_vehicleName) + StringTable.GetString241());
         }
         private void FillDataSetView()
         {
-            m_vehicleAdapter.FillByVehicleName(m_vehicleInfoSet, StringTable.GetString240() + (m_vehicleName ?? string.Empty).Replace("'", "''") + StringTable.GetString241());
+            m_vehicleAdapter.FillByVehicleName(m_vehicleInfoSet, StringTable.GetString240() + global::App.Data.PartsData.EscapeQuotes(m_vehicleName) + StringTable.GetString241());
             if (m_vehicleInfoSet.Rows.Count == 0)
             {
                 CreateNotes();

@@ -210,7 +210,7 @@ namespace WpfShopTracker.Model
         {
             m_partsDataTable = new PartData();
             m_subsystemAdapter.FillByPartGuid(m_partsDataTable.PartSubsystems, StringTable.GetString481() + newPartGuid + StringTable.GetString241());
-            m_partAdapter.FillByPartGuid(m_partsDataTable.Parts, StringTable.GetString482() + newPartGuid + StringTable.GetString483() + (vehicleName ?? string.Empty).Replace("'", "''") + StringTable.GetString583());
+            m_partAdapter.FillByPartGuid(m_partsDataTable.Parts, StringTable.GetString482() + newPartGuid + StringTable.GetString483() + PartsData.EscapeQuotes(vehicleName) + StringTable.GetString583());
             PartGuid = newPartGuid;
             SelectedSubsystem = m_partsDataTable.PartSubsystems[0].Subsystem;
             SelectedPart = PartsData.GetNameForGuid(newPartGuid);
