@@ -28,7 +28,7 @@ namespace WpfShopTracker
             bool created = !File.Exists(databaseLocation);
             if (created)
             {
-                Maintenance.MoveAndAGrrgateData.AggregateData(databaseLocation);
+                Maintenance.MoveAndAggregateData.AggregateData(databaseLocation);
             }
             PartsData.RunWithRetry();
             if (created)

@@ -257,7 +257,7 @@ namespace App.Tests
                 file.Write(Damage(), 0, 4096);
             }
 
-            Maintenance.MoveAndAGrrgateData.AggregateData(location);
+            Maintenance.MoveAndAggregateData.AggregateData(location);
 
             Assert.Equal(120000, PartsData.FindValue("Blue Van"));
             TypedDataSet.LatestDataTable values = new TypedDataSet.LatestDataTable();

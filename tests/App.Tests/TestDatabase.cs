@@ -18,7 +18,7 @@ namespace App.Tests
             Directory.CreateDirectory(directory);
             AppDomain.CurrentDomain.SetData("DataDirectory", directory);
             string location = Path.Combine(directory, "CarTracker.sdf");
-            Maintenance.MoveAndAGrrgateData.AggregateData(location);
+            Maintenance.MoveAndAggregateData.AggregateData(location);
             return location;
         }
     }

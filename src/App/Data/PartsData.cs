@@ -36,7 +36,7 @@ namespace App.Data
                 string currentDatabaseLocation = AppDomain.CurrentDomain.GetData(StringTable.GetString492()).ToString();
                 // Recovery runs once, and only after a failed read; the second Fill below is the
                 // only retry.
-                Maintenance.MoveAndAGrrgateData.AggregateData(currentDatabaseLocation);
+                Maintenance.MoveAndAggregateData.AggregateData(currentDatabaseLocation);
                 try
                 {
                     databaseServices.Fill(cars);

@@ -8,13 +8,13 @@ namespace DataSetAdapters
     using System.Resources;
 
     [DebuggerNonUserCode, GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
-    internal class Resources2
+    internal class Resources
     {
 
         private static ResourceManager resourceMan;
         private static CultureInfo resourceCulture;
 
-        internal Resources2()
+        internal Resources()
         {
         }
 
@@ -25,7 +25,7 @@ namespace DataSetAdapters
             {
                 if (ReferenceEquals(resourceMan, null))
                 {
-                    ResourceManager temp = new ResourceManager(StringTable.GetString268(), typeof(Resources2).Assembly);
+                    ResourceManager temp = new ResourceManager(StringTable.GetString268(), typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

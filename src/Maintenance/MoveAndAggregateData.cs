@@ -10,7 +10,7 @@ namespace Maintenance
     /// Creates the program's database from the schema it ships, and rescues what it can of a file
     /// that cannot be read.
     /// </summary>
-    public static class MoveAndAGrrgateData
+    public static class MoveAndAggregateData
     {
         /// <summary>
         /// Moves the file at databaseLocation aside, when there is one, creates a fresh database
@@ -43,7 +43,7 @@ namespace Maintenance
 
         private static string ReadSchema()
         {
-            using (Stream stream = typeof(MoveAndAGrrgateData).Assembly.GetManifestResourceStream("Maintenance.CarTracker.sql"))
+            using (Stream stream = typeof(MoveAndAggregateData).Assembly.GetManifestResourceStream("Maintenance.CarTracker.sql"))
             using (StreamReader reader = new StreamReader(stream))
             {
                 return reader.ReadToEnd();
