@@ -181,8 +181,7 @@ namespace DataSetAdapters
         {
             // Each connection id ties one named element in the loaded markup to its field or
             // event. The numbering must match the markup.
-            int num = connectionId;
-            switch (num)
+            switch (connectionId)
             {
                 case 1:
                     ((InsuranceView)target).Loaded += new System.Windows.RoutedEventHandler(this.OnLoaded);

@@ -70,7 +70,7 @@ namespace DataSetAdapters {
                 historyView.SetVehicleId(vehicleId);
 
             if(editView != null)
-                editView.ToolName = vehicleId;
+                editView.VehicleName = vehicleId;
 
             this.RefreshDataGrid();
         }

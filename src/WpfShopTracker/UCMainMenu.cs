@@ -63,11 +63,11 @@ namespace WpfShopTracker
 
         private void RecentMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            global::App.Tabs.ConfirmDialog w = new global::App.Tabs.ConfirmDialog();
+            global::App.Tabs.ConfirmDialog dialog = new global::App.Tabs.ConfirmDialog();
             // Nothing is looked up, reloaded or raised unless this returns true; declining leaves
             // the menu as it was.
-            bool flag = w.Confirm();
-            if (flag)
+            bool confirmed = dialog.Confirm();
+            if (confirmed)
             {
                 MenuItem item = sender as MenuItem;
                 PartsData.FindValue(item.Header.ToString());

@@ -14,7 +14,7 @@ namespace App.Data
         private BLOBTableAdapter PhotosAdapter;
         private AutoTableAdapter autoAdapter;
 
-        private int i;
+        private int photoCount;
         private int currentPhoto;
         private string vehicleName;
         private IList<WpfShopTracker.Model.Photo> list;
@@ -47,10 +47,10 @@ namespace App.Data
                 list.Add(new WpfShopTracker.Model.Photo(photo.Photo, photo.BLOBGUID));
                 // Starts on the photo that is stored as the main one; with no match it stays at 0.
                 if (photo.BLOBGUID == img_auto_guid)
-                    currentPhoto = i;
+                    currentPhoto = photoCount;
 
-                // i is both the loop counter and the photo count.
-                i++;
+                // The photo count also serves as the loop index.
+                photoCount++;
             }
         }
 
@@ -67,7 +67,7 @@ namespace App.Data
 
         public int PhotoCount
         {
-            get { return i; }
+            get { return photoCount; }
         }
 
         public int CurrentIndex
@@ -99,13 +99,13 @@ namespace App.Data
             list_full.RemoveAt(currentPhoto);
             list.RemoveAt(currentPhoto);
 
-            i--;
-            if (i > 0)
+            photoCount--;
+            if (photoCount > 0)
             {
                 // For example, with 3 photos left after deleting index 0, the current index
                 // becomes 2.
                 if (currentPhoto == 0)
-                    currentPhoto = i - 1;
+                    currentPhoto = photoCount - 1;
                 else
                     currentPhoto = currentPhoto - 1;
 
@@ -128,7 +128,7 @@ namespace App.Data
         /// </summary>
         public void MoveNext()
         {
-            if (currentPhoto == i - 1)
+            if (currentPhoto == photoCount - 1)
                 currentPhoto = 0;
             else
                 currentPhoto = currentPhoto + 1;
@@ -137,7 +137,7 @@ namespace App.Data
         public void MovePrevious()
         {
             if (currentPhoto == 0)
-                currentPhoto = i - 1;
+                currentPhoto = photoCount - 1;
             else
                 currentPhoto = currentPhoto - 1;
         }

@@ -14,7 +14,7 @@ namespace App.Data
         public delegate void EditCallback(object sender, System.Windows.RoutedEventArgs e);
         private EditCallback Handler;
 
-        public string ToolName { get; set; }
+        public string VehicleName { get; set; }
         private WpfShopTracker.Model.Tool  ToolObject { get; set; }
         
         #region Event handlers
@@ -29,21 +29,21 @@ namespace App.Data
         }
        #endregion
         /// <summary>
-        /// The Tool built from the vehicle id and name becomes the DataContext, so the input boxes
-        /// bind to ToolObject.
+        /// The Tool built from the tool id and the vehicle name becomes the DataContext, so the input
+        /// boxes bind to ToolObject.
         /// </summary>
-        public EditView(string EventName, System.Guid VehicleID)
+        public EditView(string vehicleName, System.Guid toolId)
         {
             InitializeComponent();
-            ToolName = EventName;
-            ToolObject = new WpfShopTracker.Model.Tool(VehicleID, ToolName);
+            VehicleName = vehicleName;
+            ToolObject = new WpfShopTracker.Model.Tool(toolId, VehicleName);
             this.DataContext = ToolObject;
         }
         #region public methods
-        public void LoadTool(System.Guid vehicleid)
+        public void LoadTool(System.Guid toolId)
         {
            
-            ToolObject.SortToolData(vehicleid, ToolName);
+            ToolObject.SortToolData(toolId, VehicleName);
             nameBox.Focus();
         }
         public System.Guid GetToolId()
@@ -81,7 +81,7 @@ namespace App.Data
             decimal price;
             if (!decimal.TryParse(ToolObject.Price, out price))
                 return;
-            PartsData.UpdatePartRecord(ToolObject.Id, ToolObject.Name, ToolName, ToolObject.Manufacturer, ToolObject.ManufID,
+            PartsData.UpdatePartRecord(ToolObject.Id, ToolObject.Name, VehicleName, ToolObject.Manufacturer, ToolObject.ManufID,
                                          ToolObject.Retailer, price, ToolObject.PurchaseDate, ToolObject.LastCalibratedDate, ToolObject.Warranty, ToolObject.Comments, Guid.Empty );
 
             // Subscribers are notified only after the update call has returned.

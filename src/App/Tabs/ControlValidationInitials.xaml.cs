@@ -234,8 +234,7 @@ namespace App.Tabs {
 		void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
             // Each connection id matches an element in the XAML in document order; only EditButton
             // gets an event handler here.
-            int num = connectionId;
-            switch(num) {
+            switch(connectionId) {
                 case 1:
                     RootPanel = ((System.Windows.Controls.DockPanel)(target));
                     return;

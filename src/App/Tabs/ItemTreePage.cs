@@ -58,39 +58,38 @@ namespace App.Tabs
                 if (lastBorder != border)
                 {
                     lastBorder.Style = FindResource(StringTable.GetString244()) as Style;
-                    var lastST = lastBorder.Child as StackPanel;
                     lastBorder = border;
                 }
                 lastBorder.Style = FindResource(StringTable.GetString246()) as Style;
-                var currST = lastBorder.Child as StackPanel;
+                var panel = lastBorder.Child as StackPanel;
                 // The first child of the tile's StackPanel must be a TextBlock holding the vehicle
                 // type text.
-                var kind = ((currST.Children[0] as TextBlock)).Text;
+                var kind = ((panel.Children[0] as TextBlock)).Text;
 
-                ReportWindow dil;
+                ReportWindow reportWindow;
                 if (kind == StringTable.GetString554())
-                    dil = new ReportWindow(ReportKind.Pkw, ContextName);
+                    reportWindow = new ReportWindow(ReportKind.Pkw, ContextName);
                 else if (kind == StringTable.GetString555())
-                    dil = new ReportWindow(ReportKind.Bus, ContextName);
+                    reportWindow = new ReportWindow(ReportKind.Bus, ContextName);
                 else if (kind == StringTable.GetString556())
-                    dil = new ReportWindow(ReportKind.Lkw, ContextName);
+                    reportWindow = new ReportWindow(ReportKind.Lkw, ContextName);
                 else if (kind == StringTable.GetString557())
-                    dil = new ReportWindow(ReportKind.Trailer, ContextName);
+                    reportWindow = new ReportWindow(ReportKind.Trailer, ContextName);
                 else if (kind == StringTable.GetString558())
-                    dil = new ReportWindow(ReportKind.Tractor, ContextName);
+                    reportWindow = new ReportWindow(ReportKind.Tractor, ContextName);
                 else if (kind == StringTable.GetString559())
-                    dil = new ReportWindow(ReportKind.Schaffe, ContextName);
+                    reportWindow = new ReportWindow(ReportKind.Schaffe, ContextName);
                 else if (kind == StringTable.GetString560())
-                    dil = new ReportWindow(ReportKind.Vankiauto, ContextName);
+                    reportWindow = new ReportWindow(ReportKind.Vankiauto, ContextName);
                 else if (kind == StringTable.GetString561())
-                    dil = new ReportWindow(ReportKind.VeoS, ContextName);
+                    reportWindow = new ReportWindow(ReportKind.VeoS, ContextName);
                 else
-                    dil = new ReportWindow(ReportKind.Vankiauto, ContextName);
+                    reportWindow = new ReportWindow(ReportKind.Vankiauto, ContextName);
 
                 WpfShopTracker.UCMainWindow mainWindow = D.VisualTreeUtil.FindAncestor<WpfShopTracker.UCMainWindow>(this);
                 // Owned by the main window so the report window stays tied to it.
-                dil.Owner = mainWindow;
-                dil.Show();
+                reportWindow.Owner = mainWindow;
+                reportWindow.Show();
             }
         }
     }

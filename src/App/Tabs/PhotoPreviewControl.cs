@@ -55,13 +55,7 @@ namespace App.Tabs
             PhotoSearch search = new PhotoSearch();
             QueryExecutor executor = new QueryExecutor();
             PhotoSearch.PhotoResultSet photos = search.Photos;
-            object[] objArray1 = new object[5];
-            objArray1[0] = StringTable.GetString240();
-            objArray1[1] = EscapeSqlLiteral(this.fileName);
-            objArray1[2] = StringTable.GetString500();
-            objArray1[3] = this.photoId;
-            objArray1[4] = StringTable.GetString551();
-            executor.Execute(photos, string.Concat(objArray1));
+            executor.Execute(photos, string.Concat(StringTable.GetString240(), EscapeSqlLiteral(this.fileName), StringTable.GetString500(), this.photoId, StringTable.GetString551()));
             ResultFiller filler = new ResultFiller();
             // The second query is keyed on the Id of the first row found by name and record id, so
             // it only runs correctly after the first query has filled Photos.
@@ -87,13 +81,7 @@ namespace App.Tabs
             PhotoSearch search = new PhotoSearch();
             QueryExecutor executor = new QueryExecutor();
             PhotoSearch.PhotoResultSet photos = search.Photos;
-            object[] objArray1 = new object[5];
-            objArray1[0] = StringTable.GetString240();
-            objArray1[1] = EscapeSqlLiteral(fileName);
-            objArray1[2] = StringTable.GetString500();
-            objArray1[3] = photoId;
-            objArray1[4] = StringTable.GetString551();
-            executor.Execute(photos, string.Concat(objArray1));
+            executor.Execute(photos, string.Concat(StringTable.GetString240(), EscapeSqlLiteral(fileName), StringTable.GetString500(), photoId, StringTable.GetString551()));
             // Either a null row or an empty Guid id counts as no photo.
             if (search.Photos[0].IsNull() || search.Photos[0].Id == System.Guid.Empty)
             {
@@ -109,7 +97,7 @@ namespace App.Tabs
             if (confirmed)
             {
                 // After confirmation the photo is only flagged with 0, not deleted.
-                PartsData.SaveByteFlag(this.photoId, this.fileName, (byte)0);
+                PartsData.SaveByteFlag(this.photoId, this.fileName, 0);
                 // The control removes itself from the nearest Grid ancestor, so it has to be
                 // hosted inside one.
                 System.Windows.Controls.Grid grid = VisualTreeUtil.FindParent<System.Windows.Controls.Grid>(this);

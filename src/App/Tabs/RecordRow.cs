@@ -9,7 +9,7 @@ using App.Data;
 using App.Views;
 namespace App.Tabs {
     /// <summary>
-    /// NoteUserControl
+    /// One attribute of a vehicle: its value, note and active flag, with edit, save and delete.
     /// </summary>
     public partial class RecordRow : System.Windows.Controls.UserControl {
         
@@ -26,9 +26,9 @@ namespace App.Tabs {
         /// Handles the Click event of the ConfirmButton control.
         /// </summary>
         private void ConfirmButton_Click(object sender, System.Windows.RoutedEventArgs e) {
-            ConfirmDialog lamw = new ConfirmDialog();
-            bool ret = lamw.Confirm();
-            if (ret) {
+            ConfirmDialog dialog = new ConfirmDialog();
+            bool confirmed = dialog.Confirm();
+            if (confirmed) {
                 // After confirmation, the row's key goes to PartsData.InsertPair with this vehicle
                 // id, and subscribers are notified so the owner can refresh.
                 PartsData.InsertPair(vehicleId, this.KeyLabel.Content.ToString());

@@ -10,8 +10,8 @@ using App.Data;
 using App.Views;
 using DataSetAdapters;
 using DataAccess;
-using xxswitch =WpfShopTracker.Properties.LabelSwitch;
-using hswitch=WpfShopTracker.Labels.Acceptors;
+using WpfShopTracker.Properties;
+using WpfShopTracker.Labels;
 
 namespace App.Tabs
 {
@@ -114,7 +114,7 @@ namespace App.Tabs
             }
             // Choosing the custom entry swaps both model and trim to free-text boxes, because a
             // typed model has no trims in the lookup table.
-            if ( modelCombo.SelectedValue.ToString() == hswitch.GetLabel(hswitch.Manager.customEntry))
+            if ( modelCombo.SelectedValue.ToString() == Acceptors.GetLabel(Acceptors.Manager.customEntry))
             {
                 modelCombo.Visibility = Visibility.Collapsed;
                 modelTextBox.Visibility = Visibility.Visible;
@@ -132,7 +132,7 @@ namespace App.Tabs
             lookupAdapter.Fill(TrimSource, 2, "Model = N'" + SelectedModel.Replace("'", "''") + "'");
             // The custom entry is added as the last row, in the third column, after the lookup
             // rows.
-            TrimSource.Rows.Add(new object[] { System.String.Empty, System.String.Empty, hswitch.GetLabel(hswitch.Manager.customEntry), System.String.Empty });
+            TrimSource.Rows.Add(new object[] { System.String.Empty, System.String.Empty, Acceptors.GetLabel(Acceptors.Manager.customEntry), System.String.Empty });
             trimCombo.ItemsSource = TrimSource;
             trimCombo.IsEnabled = true;
         }
@@ -151,7 +151,7 @@ namespace App.Tabs
 
 
             // Choosing the custom entry swaps only the trim to free text; the chosen model stays.
-            if (trimCombo.SelectedValue.ToString() == hswitch.GetLabel( hswitch.Manager.customEntry))
+            if (trimCombo.SelectedValue.ToString() == Acceptors.GetLabel( Acceptors.Manager.customEntry))
             {
                 trimCombo.Visibility = Visibility.Collapsed;
                 trimTextBox.Visibility = Visibility.Visible;
@@ -193,7 +193,7 @@ namespace App.Tabs
             {
                 if (modelCombo.SelectedValue != null)
                 {
-                    if (modelCombo.SelectedValue.ToString() != hswitch.GetLabel(hswitch.Manager.customEntry))
+                    if (modelCombo.SelectedValue.ToString() != Acceptors.GetLabel(Acceptors.Manager.customEntry))
                     {
                         ModelOk = true;
                     }
@@ -218,7 +218,7 @@ namespace App.Tabs
             {
                 if (trimCombo.SelectedValue != null)
                 {
-                    if (trimCombo.SelectedValue.ToString() != hswitch.GetLabel(hswitch.Manager.customEntry))
+                    if (trimCombo.SelectedValue.ToString() != Acceptors.GetLabel(Acceptors.Manager.customEntry))
                     {
                         TrimOk = true;
                     }
@@ -242,7 +242,7 @@ namespace App.Tabs
                 || odometerBox.Text == System.String.Empty
                 )
             {
-                statusLabel.Content = xxswitch.GetLabel( xxswitch.Manager.newveh36);
+                statusLabel.Content = LabelSwitch.GetLabel( LabelSwitch.Manager.newveh36);
                 statusLabel.Visibility = Visibility.Visible;
                 return;
             }
@@ -251,7 +251,7 @@ namespace App.Tabs
             // 0, and a negative value throws OverflowException.
             if ((Convert.ToUInt32(NewVehicleObject.CurrentOdometer) < (Convert.ToUInt32(NewVehicleObject.PurchaseOdometer))))
             {
-                statusLabel.Content = xxswitch.GetLabel(xxswitch.Manager.regveh4);
+                statusLabel.Content = LabelSwitch.GetLabel(LabelSwitch.Manager.regveh4);
                 statusLabel.Visibility = Visibility.Visible;
                 return;
             }
@@ -266,7 +266,7 @@ namespace App.Tabs
                 // vehicle is not reported as saved.
                 if (exc.ToString().Contains(MaintenanceConstants.DataStoreMessageTest))
                 {
-                    statusLabel.Content = xxswitch.GetLabel(xxswitch.Manager.regveh5);
+                    statusLabel.Content = LabelSwitch.GetLabel(LabelSwitch.Manager.regveh5);
                     statusLabel.Visibility = Visibility.Visible;
                     return;
                 }
@@ -277,65 +277,64 @@ namespace App.Tabs
             statusLabel.Visibility = Visibility.Hidden;
             // The args carry the name, the current odometer, and the purchase date, or today when
             // no date was picked.
-            D.ServiceRecord e2 = new D.ServiceRecord();
-            e2.Name = NewVehicleObject.Name;
-            e2.Odometer = Convert.ToInt32(NewVehicleObject.CurrentOdometer);
+            D.ServiceRecord record = new D.ServiceRecord();
+            record.Name = NewVehicleObject.Name;
+            record.Odometer = Convert.ToInt32(NewVehicleObject.CurrentOdometer);
             if (purchaseDatePicker.Value != null)
             {
-                e2.PurchaseDate = (DateTime)purchaseDatePicker.Value;
+                record.PurchaseDate = (DateTime)purchaseDatePicker.Value;
             }
             else
             {
-                e2.PurchaseDate = DateTime.Today;
+                record.PurchaseDate = DateTime.Today;
             }
             if (Handler != null)
             {
-                Handler(sender, e2);
+                Handler(sender, record);
             }
         }
         private bool ValidateCompleteEntry()
         {
-            bool rval = true;
-            return rval;
+            return true;
         }
         private void StoreData()
         {
             // Typed text wins over the combo selection. When the text is empty, the combo must
             // hold a value or ToString throws.
-            string mdl = (modelTextBox.Text == System.String.Empty) ? modelCombo.SelectedValue.ToString() : modelTextBox.Text;
-            string trm = (trimTextBox.Text == System.String.Empty) ? trimCombo.SelectedValue.ToString() : trimTextBox.Text;
+            string model = (modelTextBox.Text == System.String.Empty) ? modelCombo.SelectedValue.ToString() : modelTextBox.Text;
+            string trim = (trimTextBox.Text == System.String.Empty) ? trimCombo.SelectedValue.ToString() : trimTextBox.Text;
            
             // The main vehicle row is written first, so the attribute records below follow it.
-            PartsData.InsertRecord(NewVehicleObject.Name, mdl, trm, 
+            PartsData.InsertRecord(NewVehicleObject.Name, model, trim, 
             manufacturerCombo.SelectedValue.ToString(), DateTime.Now, Convert.ToInt32(NewVehicleObject.CurrentOdometer)  );
           
             // Each optional attribute becomes its own timed record, written only when set. The
             // price is skipped when it is 0.
             if (NewVehicleObject.Trim != null)
             {
-                PartsData.InsertTimedRecord(NewVehicleObject.Name, xxswitch.GetLabel( xxswitch.Manager.newveh3), xxswitch.GetLabel( xxswitch.Manager.registerToolLabel17), NewVehicleObject.Trim, null);
+                PartsData.InsertTimedRecord(NewVehicleObject.Name, LabelSwitch.GetLabel( LabelSwitch.Manager.newveh3), LabelSwitch.GetLabel( LabelSwitch.Manager.registerToolLabel17), NewVehicleObject.Trim, null);
             }
             if (NewVehicleObject.VIN != null)
             {
-                PartsData.InsertTimedRecord(NewVehicleObject.Name, xxswitch.GetLabel(xxswitch.Manager.vin), xxswitch.GetLabel(xxswitch.Manager.registerToolLabel17), NewVehicleObject.VIN, null);
+                PartsData.InsertTimedRecord(NewVehicleObject.Name, LabelSwitch.GetLabel(LabelSwitch.Manager.vin), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel17), NewVehicleObject.VIN, null);
             }
             if (NewVehicleObject.Color != null)
             {
-                PartsData.InsertTimedRecord(NewVehicleObject.Name, xxswitch.GetLabel(xxswitch.Manager.newveh35), xxswitch.GetLabel(xxswitch.Manager.registerToolLabel13), NewVehicleObject.Color, null);
+                PartsData.InsertTimedRecord(NewVehicleObject.Name, LabelSwitch.GetLabel(LabelSwitch.Manager.newveh35), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel13), NewVehicleObject.Color, null);
             }
             if (NewVehicleObject.PurchaseOdometer != null)
             {
-                PartsData.InsertTimedRecord(NewVehicleObject.Name, xxswitch.GetLabel(xxswitch.Manager.newveh37), xxswitch.GetLabel(xxswitch.Manager.registerToolLabel17), NewVehicleObject.PurchaseOdometer.ToString(), null);
+                PartsData.InsertTimedRecord(NewVehicleObject.Name, LabelSwitch.GetLabel(LabelSwitch.Manager.newveh37), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel17), NewVehicleObject.PurchaseOdometer.ToString(), null);
             }
             if (NewVehicleObject.Price != 0)
             {
-                PartsData.InsertTimedRecord(NewVehicleObject.Name, StringTable.GetString613(), xxswitch.GetLabel(xxswitch.Manager.registerToolLabel17), NewVehicleObject.Price.ToString(), null);
+                PartsData.InsertTimedRecord(NewVehicleObject.Name, StringTable.GetString613(), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel17), NewVehicleObject.Price.ToString(), null);
             }
             if (purchaseDatePicker.Value != null)
             {
                 // Keeps the text before the first space, which is the date part of the value in
                 // the current culture's format.
-                PartsData.InsertTimedRecord(NewVehicleObject.Name, xxswitch.GetLabel(xxswitch.Manager.newveh38), xxswitch.GetLabel(xxswitch.Manager.registerToolLabel17), purchaseDatePicker.Value.ToString().Split(' ')[0], null);
+                PartsData.InsertTimedRecord(NewVehicleObject.Name, LabelSwitch.GetLabel(LabelSwitch.Manager.newveh38), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel17), purchaseDatePicker.Value.ToString().Split(' ')[0], null);
             }
 
             // Boxes are passed in a fixed order. Once a call returns true, every later box is
@@ -412,7 +411,7 @@ namespace App.Tabs
                     SelectedMake = manufacturerCombo.SelectedValue.ToString();
                     TypedDataSet.LookupTable modelList = new TypedDataSet.LookupTable();
                     lookupAdapter.FillModels(modelList);
-                    modelList.Rows.Add(new object[] { System.String.Empty, hswitch.GetLabel(hswitch.Manager.customEntry), System.String.Empty, System.String.Empty });
+                    modelList.Rows.Add(new object[] { System.String.Empty, Acceptors.GetLabel(Acceptors.Manager.customEntry), System.String.Empty, System.String.Empty });
                     modelCombo.ItemsSource = modelList;
                     modelCombo.IsEnabled = true;
                 }
