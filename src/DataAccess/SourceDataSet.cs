@@ -4,60 +4,60 @@ using System.Data;
 namespace DataAccess
 {
     /// <summary>
-    /// First: entries kept by id (name, text, details); Second: the attribute names; Third: the
-    /// attribute values of each vehicle.
+    /// Entry: entries kept by id (name, text, details); AttributeName: the attribute names;
+    /// Attribute: the attribute values of each vehicle.
     /// </summary>
     public class SourceDataSet : DataSet
     {
         public SourceDataSet()
         {
-            Second = new SecondDataTable();
-            Tables.Add(Second);
+            AttributeNames = new AttributeNameDataTable();
+            Tables.Add(AttributeNames);
         }
 
-        public SecondDataTable Second { get; private set; }
+        public AttributeNameDataTable AttributeNames { get; private set; }
 
-        public class FirstDataTable : TypedTable<FirstRow>
+        public class EntryDataTable : TypedTable<EntryRow>
         {
-            public FirstDataTable()
+            public EntryDataTable()
                 : base("Entries", "ID", typeof(Guid), "ParentID", typeof(string), "Name", typeof(string), "Text", typeof(string), "Details", typeof(string))
             {
             }
         }
 
-        public class FirstRow : DataRow
+        public class EntryRow : DataRow
         {
-            internal FirstRow(DataRowBuilder builder) : base(builder)
+            internal EntryRow(DataRowBuilder builder) : base(builder)
             {
             }
         }
 
-        public class SecondDataTable : TypedTable<SecondRow>
+        public class AttributeNameDataTable : TypedTable<AttributeNameRow>
         {
-            public SecondDataTable() : base("AttributeNames", "Name", typeof(string), "Text", typeof(string))
+            public AttributeNameDataTable() : base("AttributeNames", "Name", typeof(string), "Text", typeof(string))
             {
             }
         }
 
-        public class SecondRow : DataRow
+        public class AttributeNameRow : DataRow
         {
-            internal SecondRow(DataRowBuilder builder) : base(builder)
+            internal AttributeNameRow(DataRowBuilder builder) : base(builder)
             {
             }
         }
 
-        public class ThirdDataTable : TypedTable<ThirdRow>
+        public class AttributeDataTable : TypedTable<AttributeRow>
         {
-            public ThirdDataTable()
+            public AttributeDataTable()
                 : base("Attributes", "Vehicle", typeof(string), "Name", typeof(string), "Value", typeof(string), "Date", typeof(DateTime),
                        "Active", typeof(bool), "Note", typeof(string))
             {
             }
         }
 
-        public class ThirdRow : DataRow
+        public class AttributeRow : DataRow
         {
-            internal ThirdRow(DataRowBuilder builder) : base(builder)
+            internal AttributeRow(DataRowBuilder builder) : base(builder)
             {
             }
         }

@@ -38,10 +38,10 @@ namespace DataSetAdapters
 
         private void LoadAttributes()
         {
-            SourceDataSet.ThirdDataTable attributes = new SourceDataSet.ThirdDataTable();
+            SourceDataSet.AttributeDataTable attributes = new SourceDataSet.AttributeDataTable();
             SqlAdapter.Select(attributes, "SELECT * FROM Attributes WHERE Vehicle = @p0 ORDER BY Name", currentDB);
             rows.Children.Clear();
-            foreach (SourceDataSet.ThirdRow attribute in attributes)
+            foreach (SourceDataSet.AttributeRow attribute in attributes)
             {
                 RecordRow row = new RecordRow(currentDB);
                 row.KeyLabel.Content = attribute["Name"];

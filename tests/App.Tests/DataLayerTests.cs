@@ -37,11 +37,11 @@ namespace App.Tests
         public void AnAttributeIsSavedAndRemoved()
         {
             TestDatabase.Create();
-            new ThirdTableAdapter().Insert(Sample, "Colour", "Red", DateTime.Now, true, null);
-            new ThirdTableAdapter().Insert(Sample, "Seats", "5", DateTime.Now, true, null);
+            new AttributeTableAdapter().Insert(Sample, "Colour", "Red", DateTime.Now, true, null);
+            new AttributeTableAdapter().Insert(Sample, "Seats", "5", DateTime.Now, true, null);
 
             PartsData.InsertDatedRecord(Sample, "Colour", "Green", new DateTime(2020, 5, 1), false, "resprayed");
-            SourceDataSet.ThirdDataTable attributes = ReadAttributes();
+            SourceDataSet.AttributeDataTable attributes = ReadAttributes();
             DataRow colour = attributes.Select("Name = 'Colour'")[0];
             Assert.Equal("Green", colour["Value"]);
             Assert.Equal(false, colour["Active"]);
@@ -54,10 +54,10 @@ namespace App.Tests
             Assert.Equal("Seats", attributes[0]["Name"]);
         }
 
-        private static SourceDataSet.ThirdDataTable ReadAttributes()
+        private static SourceDataSet.AttributeDataTable ReadAttributes()
         {
-            SourceDataSet.ThirdDataTable table = new SourceDataSet.ThirdDataTable();
-            new ThirdTableAdapter().Fill(table, "Vehicle = 'Sample Vehicle'");
+            SourceDataSet.AttributeDataTable table = new SourceDataSet.AttributeDataTable();
+            new AttributeTableAdapter().Fill(table, "Vehicle = 'Sample Vehicle'");
             return table;
         }
 
@@ -68,8 +68,8 @@ namespace App.Tests
 
             PartsData.InsertGuidRecord("Sample Vehicle", "Oil", "5W-30", "every 10000");
 
-            SourceDataSet.FirstDataTable entries = new SourceDataSet.FirstDataTable();
-            new FirstTableAdapter().Fill(entries);
+            SourceDataSet.EntryDataTable entries = new SourceDataSet.EntryDataTable();
+            new EntryTableAdapter().Fill(entries);
             Assert.Equal(1, entries.Count);
             Assert.Equal("Oil", entries[0]["Name"]);
             Assert.Equal("5W-30", entries[0]["Text"]);
@@ -206,15 +206,15 @@ namespace App.Tests
             TestDatabase.Create();
             PartsData.InsertRecord("Blue Van", "Transit", "LWB", "2004", DateTime.Now, 120000);
             Guid filter = Guid.NewGuid(), plug = Guid.NewGuid();
-            new CarTypeAdapter().Insert(filter, "Engine", "Oil filter", null, true);
-            new CarTypeAdapter().Insert(plug, "Engine", "Spark plug", null, true);
+            new PartTypeAdapter().Insert(filter, "Engine", "Oil filter", null, true);
+            new PartTypeAdapter().Insert(plug, "Engine", "Spark plug", null, true);
             DataWriter writer = new DataWriter();
             writer.Update(filter, Sample, null, null, null, null, null, null, 1000, 1, 5000, null, null, null, null, 0);
             writer.Update(filter, "Blue Van", null, null, null, null, null, null, 118000, 1, 10000, null, null, null, null, 0);
 
-            PartData.CarTypeDataTable types = new PartData.CarTypeDataTable();
-            Assert.Equal(2, new CarTypeAdapter().Fill(types, "Subsystem = 'Engine'"));
-            Assert.Equal(1, new CarTypeAdapter().Fill(types, "Vehicle = 'Blue Van'"));
+            PartData.PartTypeDataTable types = new PartData.PartTypeDataTable();
+            Assert.Equal(2, new PartTypeAdapter().Fill(types, "Subsystem = 'Engine'"));
+            Assert.Equal(1, new PartTypeAdapter().Fill(types, "Vehicle = 'Blue Van'"));
             Assert.Equal("Oil filter", types[0].Text);
             PartData.PartSubsystemsDataTable subsystems = new PartData.PartSubsystemsDataTable();
             new DataStore().FillByPartGuid(subsystems, "ID = '" + plug + "'");

@@ -110,10 +110,10 @@ namespace App.Data
         public static List<string> GetNamesFromSource()
         {
             List<string> names = new List<string>();
-            SourceDataSet.FirstDataTable table = new SourceDataSet.FirstDataTable();
-            FirstTableAdapter adapter = new FirstTableAdapter();
+            SourceDataSet.EntryDataTable table = new SourceDataSet.EntryDataTable();
+            EntryTableAdapter adapter = new EntryTableAdapter();
             adapter.Fill(table);
-            foreach (SourceDataSet.FirstRow row in table)
+            foreach (SourceDataSet.EntryRow row in table)
             {
                 names.Add(row[StringTable.GetString6()].ToString());
             }
@@ -134,44 +134,44 @@ namespace App.Data
 
         public static void InsertGuidRecord(string key, string name, string text, string details)
         {
-            FourthTableAdapter adapter = new FourthTableAdapter();
+            EntryWriter adapter = new EntryWriter();
             adapter.Insert(Guid.NewGuid(), key, name, text, details);
         }
 
         public static void InsertTimedRecord(string key, string name, string text, string details, string note)
         {
             SourceDataSet dataSet = new SourceDataSet();
-            SecondTableAdapter secondAdapter = new SecondTableAdapter();
-            secondAdapter.Fill(dataSet.Second, StringTable.GetString253() + EscapeQuotes(name) + StringTable.GetString241());
-            // The Second row for this name is added only when absent, so repeated calls do not
-            // duplicate it. The Third row is inserted on every call.
-            if (dataSet.Second.Count == 0)
+            AttributeNameTableAdapter attributeNameAdapter = new AttributeNameTableAdapter();
+            attributeNameAdapter.Fill(dataSet.AttributeNames, StringTable.GetString253() + EscapeQuotes(name) + StringTable.GetString241());
+            // The attribute name is added only when absent, so repeated calls do not duplicate it.
+            // The attribute value is inserted on every call.
+            if (dataSet.AttributeNames.Count == 0)
             {
-                secondAdapter.Insert(name, text);
+                attributeNameAdapter.Insert(name, text);
             }
-            ThirdTableAdapter thirdAdapter = new ThirdTableAdapter();
-            thirdAdapter.Insert(key, name, details, DateTime.Now, true, note);
+            AttributeTableAdapter attributeAdapter = new AttributeTableAdapter();
+            attributeAdapter.Insert(key, name, details, DateTime.Now, true, note);
         }
 
         public static void InsertPair(string key, string name)
         {
-            ThirdTableAdapter adapter = new ThirdTableAdapter();
+            AttributeTableAdapter adapter = new AttributeTableAdapter();
             adapter.Delete(key, name);
         }
 
         public static void InsertDatedRecord(string key, string name, string text, DateTime date, bool active, string note)
         {
-            ThirdTableAdapter adapter = new ThirdTableAdapter();
+            AttributeTableAdapter adapter = new AttributeTableAdapter();
             adapter.Update(key, name, text, date, active, note, key, name);
         }
 
         public static List<string> GetNamesFromSourceS()
         {
             List<string> names = new List<string>();
-            SourceDataSet.SecondDataTable table = new SourceDataSet.SecondDataTable();
-            SecondTableAdapter adapter = new SecondTableAdapter();
+            SourceDataSet.AttributeNameDataTable table = new SourceDataSet.AttributeNameDataTable();
+            AttributeNameTableAdapter adapter = new AttributeNameTableAdapter();
             adapter.Fill(table);
-            foreach (SourceDataSet.SecondRow row in table)
+            foreach (SourceDataSet.AttributeNameRow row in table)
             {
                 names.Add(row[StringTable.GetString6()].ToString());
             }
@@ -180,8 +180,8 @@ namespace App.Data
 
         public static bool HasMatchingRow(string key, string name)
         {
-            SourceDataSet.ThirdDataTable table = new SourceDataSet.ThirdDataTable();
-            ThirdTableAdapter adapter = new ThirdTableAdapter();
+            SourceDataSet.AttributeDataTable table = new SourceDataSet.AttributeDataTable();
+            AttributeTableAdapter adapter = new AttributeTableAdapter();
             adapter.Fill(table, StringTable.GetString240() + EscapeQuotes(key) + StringTable.GetString497() + EscapeQuotes(name) + StringTable.GetString241());
             // As in HasRowsFor, true needs exactly one row for the key and name pair.
             return table.Count == 1;
@@ -190,11 +190,11 @@ namespace App.Data
         public static ChoiceList GetItems()
         {
             ChoiceList bodies = new ChoiceList();
-            PartData.BodyDataTable cars = new PartData.BodyDataTable();
-            BodyTableAdapter adapter = new BodyTableAdapter();
+            PartData.StatusDataTable cars = new PartData.StatusDataTable();
+            StatusTableAdapter adapter = new StatusTableAdapter();
 
             adapter.Fill(cars);
-                foreach (PartData.BodyRow row in cars)
+                foreach (PartData.StatusRow row in cars)
                 {
                     bodies.Add(new GenericItem(row[StringTable.GetString6()].ToString()));
                 }
@@ -206,9 +206,9 @@ namespace App.Data
         {
             ChoiceList powertrains = new ChoiceList();
             DataStore store = new DataStore();
-            PartData.PowerTrainDataTable cars = new PartData.PowerTrainDataTable();
+            PartData.SubsystemDataTable cars = new PartData.SubsystemDataTable();
             store.Fill(cars);
-              foreach (PartData.PowerTrainRow row in cars)
+              foreach (PartData.SubsystemRow row in cars)
                 {
                     powertrains.Add(new GenericItem(row[StringTable.GetString6()].ToString()));
                 }
@@ -218,11 +218,11 @@ namespace App.Data
         public static List<string> GetNamesForKey(string cartype)
         {
             List<string> transmissions = new List<string>();
-            PartData.CarTypeDataTable cars = new PartData.CarTypeDataTable();
-            CarTypeAdapter adapter = new CarTypeAdapter();
+            PartData.PartTypeDataTable cars = new PartData.PartTypeDataTable();
+            PartTypeAdapter adapter = new PartTypeAdapter();
 
             adapter.Fill(cars, StringTable.GetString498() + EscapeQuotes(cartype) + StringTable.GetString241());
-                foreach (PartData.CarTypeRow row in cars)
+                foreach (PartData.PartTypeRow row in cars)
                 {
                    transmissions.Add(row[StringTable.GetString6()].ToString());
                 }
@@ -232,8 +232,8 @@ namespace App.Data
 
         public static Guid GetGuidForKey(string cargroup, string cartype)
         {
-            PartData.CarTypeDataTable cars = new PartData.CarTypeDataTable();
-            CarTypeAdapter adapter = new CarTypeAdapter();
+            PartData.PartTypeDataTable cars = new PartData.PartTypeDataTable();
+            PartTypeAdapter adapter = new PartTypeAdapter();
             adapter.Fill(cars, StringTable.GetString253() + EscapeQuotes(cargroup) + StringTable.GetString499() + EscapeQuotes(cartype) + StringTable.GetString241());
             // Throws when the group and type pair has no row. Callers create the type first or
             // check it with TransmissionExists.
@@ -242,8 +242,8 @@ namespace App.Data
 
         public static string GetNameForGuid(Guid cartype)
         {
-            PartData.CarTypeDataTable cars = new PartData.CarTypeDataTable();
-            CarTypeAdapter adapter = new CarTypeAdapter();
+            PartData.PartTypeDataTable cars = new PartData.PartTypeDataTable();
+            PartTypeAdapter adapter = new PartTypeAdapter();
             // A Guid's text holds only hex digits and hyphens, so it is concatenated without
             // escaping.
             adapter.Fill(cars, StringTable.GetString425() + cartype + StringTable.GetString241());
@@ -252,8 +252,8 @@ namespace App.Data
 
         private static bool TransmissionExists(string cargroup, string cartype)
         {
-            PartData.CarTypeDataTable cars = new PartData.CarTypeDataTable();
-            CarTypeAdapter adapter = new CarTypeAdapter();
+            PartData.PartTypeDataTable cars = new PartData.PartTypeDataTable();
+            PartTypeAdapter adapter = new PartTypeAdapter();
             adapter.Fill(cars, StringTable.GetString253() + EscapeQuotes(cargroup) + StringTable.GetString499() + EscapeQuotes(cartype) + StringTable.GetString241());
 
             if (cars.Count == 1)
@@ -325,7 +325,7 @@ namespace App.Data
             // exactly one row instead of failing on an empty table.
             if (!TransmissionExists(cargroup, cartype))
             {
-                CarTypeAdapter cartypes = new CarTypeAdapter();
+                PartTypeAdapter cartypes = new PartTypeAdapter();
                 cartypes.Insert(System.Guid.NewGuid(), cartype, cargroup, doors, true);
             }
             int carquatro;

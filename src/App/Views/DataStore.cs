@@ -7,14 +7,14 @@ namespace App.Views
     /// </summary>
     public class DataStore : SqlAdapter
     {
-        public int Fill(PartData.PowerTrainDataTable table)
+        public int Fill(PartData.SubsystemDataTable table)
         {
             return Select(table, "SELECT * FROM Subsystems ORDER BY Name");
         }
 
         public int FillByPartGuid(PartData.PartSubsystemsDataTable table, string filter)
         {
-            return Select(table, CarTypeAdapter.SelectPartTypes(filter));
+            return Select(table, PartTypeAdapter.SelectPartTypes(filter));
         }
     }
 }

@@ -6,7 +6,7 @@ namespace App.Views
 {
     /// <summary>
     /// Parts: the parts of each vehicle, one row per part type and vehicle. PartSubsystems and
-    /// CarType: the part types. Body: the statuses. PowerTrain: the subsystems.
+    /// PartTypes: the part types. Status: the statuses. Subsystem: the subsystems.
     /// </summary>
     public class PartData : DataSet
     {
@@ -14,17 +14,17 @@ namespace App.Views
         {
             Parts = new PartRecord();
             PartSubsystems = new PartSubsystemsDataTable();
-            CarType = new CarTypeDataTable();
+            PartTypes = new PartTypeDataTable();
             Tables.Add(Parts);
             Tables.Add(PartSubsystems);
-            Tables.Add(CarType);
+            Tables.Add(PartTypes);
         }
 
         public PartRecord Parts { get; private set; }
 
         public PartSubsystemsDataTable PartSubsystems { get; private set; }
 
-        public CarTypeDataTable CarType { get; private set; }
+        public PartTypeDataTable PartTypes { get; private set; }
 
         public class PartRecord : TypedTable<PartRecordRow>
         {
@@ -95,17 +95,17 @@ namespace App.Views
             }
         }
 
-        public class CarTypeDataTable : TypedTable<CarTypeRow>
+        public class PartTypeDataTable : TypedTable<PartTypeRow>
         {
-            public CarTypeDataTable()
+            public PartTypeDataTable()
                 : base("PartTypes", "ID", typeof(Guid), "Name", typeof(string), "Subsystem", typeof(string), "Description", typeof(string), "Flag", typeof(bool))
             {
             }
         }
 
-        public class CarTypeRow : DataRow
+        public class PartTypeRow : DataRow
         {
-            internal CarTypeRow(DataRowBuilder builder) : base(builder)
+            internal PartTypeRow(DataRowBuilder builder) : base(builder)
             {
             }
 
@@ -120,30 +120,30 @@ namespace App.Views
             }
         }
 
-        public class BodyDataTable : TypedTable<BodyRow>
+        public class StatusDataTable : TypedTable<StatusRow>
         {
-            public BodyDataTable() : base("Statuses", "Name", typeof(string))
+            public StatusDataTable() : base("Statuses", "Name", typeof(string))
             {
             }
         }
 
-        public class BodyRow : DataRow
+        public class StatusRow : DataRow
         {
-            internal BodyRow(DataRowBuilder builder) : base(builder)
+            internal StatusRow(DataRowBuilder builder) : base(builder)
             {
             }
         }
 
-        public class PowerTrainDataTable : TypedTable<PowerTrainRow>
+        public class SubsystemDataTable : TypedTable<SubsystemRow>
         {
-            public PowerTrainDataTable() : base("Subsystems", "Name", typeof(string))
+            public SubsystemDataTable() : base("Subsystems", "Name", typeof(string))
             {
             }
         }
 
-        public class PowerTrainRow : DataRow
+        public class SubsystemRow : DataRow
         {
-            internal PowerTrainRow(DataRowBuilder builder) : base(builder)
+            internal SubsystemRow(DataRowBuilder builder) : base(builder)
             {
             }
         }

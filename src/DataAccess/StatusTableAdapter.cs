@@ -5,9 +5,9 @@ namespace DataAccess
     /// <summary>
     /// The statuses a part can have.
     /// </summary>
-    public class BodyTableAdapter : SqlAdapter
+    public class StatusTableAdapter : SqlAdapter
     {
-        public int Fill(PartData.BodyDataTable table)
+        public int Fill(PartData.StatusDataTable table)
         {
             return Select(table, "SELECT * FROM Statuses ORDER BY Name");
         }

@@ -1,8 +1,8 @@
 namespace DataAccess
 {
-    public class FirstTableAdapter : SqlAdapter
+    public class EntryTableAdapter : SqlAdapter
     {
-        public int Fill(SourceDataSet.FirstDataTable table)
+        public int Fill(SourceDataSet.EntryDataTable table)
         {
             return Select(table, "SELECT * FROM Entries");
         }

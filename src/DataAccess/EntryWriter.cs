@@ -3,9 +3,9 @@ using System;
 namespace DataAccess
 {
     /// <summary>
-    /// Adds the entries that FirstTableAdapter reads.
+    /// Adds the entries that EntryTableAdapter reads.
     /// </summary>
-    public class FourthTableAdapter : SqlAdapter
+    public class EntryWriter : SqlAdapter
     {
         public int Insert(Guid id, string key, string name, string text, string details)
         {

@@ -5,9 +5,9 @@ namespace DataAccess
     /// <summary>
     /// The attribute values of each vehicle.
     /// </summary>
-    public class ThirdTableAdapter : SqlAdapter
+    public class AttributeTableAdapter : SqlAdapter
     {
-        public int Fill(SourceDataSet.ThirdDataTable table, string filter)
+        public int Fill(SourceDataSet.AttributeDataTable table, string filter)
         {
             return Select(table, "SELECT * FROM Attributes WHERE " + filter);
         }

@@ -3,14 +3,14 @@ namespace DataAccess
     /// <summary>
     /// The attribute names.
     /// </summary>
-    public class SecondTableAdapter : SqlAdapter
+    public class AttributeNameTableAdapter : SqlAdapter
     {
-        public int Fill(SourceDataSet.SecondDataTable table)
+        public int Fill(SourceDataSet.AttributeNameDataTable table)
         {
             return Select(table, "SELECT * FROM AttributeNames ORDER BY Name");
         }
 
-        public int Fill(SourceDataSet.SecondDataTable table, string filter)
+        public int Fill(SourceDataSet.AttributeNameDataTable table, string filter)
         {
             return Select(table, "SELECT * FROM AttributeNames WHERE " + filter);
         }

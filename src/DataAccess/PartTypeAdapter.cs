@@ -7,14 +7,14 @@ namespace DataAccess
     /// The part types: id, name, subsystem, description and flag. A filter may also name the
     /// Vehicle whose parts are of that type.
     /// </summary>
-    public class CarTypeAdapter : SqlAdapter
+    public class PartTypeAdapter : SqlAdapter
     {
         internal static string SelectPartTypes(string filter)
         {
             return "SELECT DISTINCT ID, Name, Subsystem, Description, Flag FROM (SELECT PartTypes.*, Parts.Vehicle FROM PartTypes LEFT JOIN Parts ON Parts.PartID = PartTypes.ID) WHERE " + filter;
         }
 
-        public int Fill(PartData.CarTypeDataTable table, string filter)
+        public int Fill(PartData.PartTypeDataTable table, string filter)
         {
             return Select(table, SelectPartTypes(filter));
         }
