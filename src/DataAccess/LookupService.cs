@@ -10,7 +10,7 @@ namespace DataAccess
             return Select(table, "SELECT Name, Number FROM Vehicles WHERE " + filter);
         }
 
-        public int Lookup(int odometer, string name)
+        public int UpdateOdometer(int odometer, string name)
         {
             return Execute("UPDATE Vehicles SET Number = @p0 WHERE Name = @p1", odometer, name);
         }

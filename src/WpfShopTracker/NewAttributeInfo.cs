@@ -15,7 +15,7 @@ namespace WpfShopTracker
 
         public IEnumerable AttributeList
         {
-            get { return PartsData.GetNamesFromSourceS(); }
+            get { return PartsData.GetAttributeNames(); }
         }
 
         public string VehicleName { get; set; }

@@ -17,18 +17,18 @@ namespace App.Tests
         public void FindValueGivesTheOdometerOfANamedVehicleAndMinusOneForNone()
         {
             TestDatabase.Create();
-            PartsData.InsertRecord("Blue Van", "Transit", "LWB", "2004", DateTime.Now, 120000);
+            PartsData.InsertVehicle("Blue Van", "Transit", "LWB", "2004", DateTime.Now, 120000);
 
             Assert.Equal(120000, PartsData.FindValue("Blue Van"));
             Assert.Equal(-1, PartsData.FindValue("No Such Van"));
         }
 
         [Fact]
-        public void LookupStoresANewOdometer()
+        public void UpdateOdometerStoresANewOdometer()
         {
             TestDatabase.Create();
 
-            new LookupService().Lookup(4321, Sample);
+            new LookupService().UpdateOdometer(4321, Sample);
 
             Assert.Equal(4321, PartsData.FindValue(Sample));
         }
@@ -40,7 +40,7 @@ namespace App.Tests
             new AttributeTableAdapter().Insert(Sample, "Colour", "Red", DateTime.Now, true, null);
             new AttributeTableAdapter().Insert(Sample, "Seats", "5", DateTime.Now, true, null);
 
-            PartsData.InsertDatedRecord(Sample, "Colour", "Green", new DateTime(2020, 5, 1), false, "resprayed");
+            PartsData.UpdateAttribute(Sample, "Colour", "Green", new DateTime(2020, 5, 1), false, "resprayed");
             SourceDataSet.AttributeDataTable attributes = ReadAttributes();
             DataRow colour = attributes.Select("Name = 'Colour'")[0];
             Assert.Equal("Green", colour["Value"]);
@@ -48,7 +48,7 @@ namespace App.Tests
             Assert.Equal("resprayed", colour["Note"]);
             Assert.Equal(new DateTime(2020, 5, 1), colour["Date"]);
 
-            PartsData.InsertPair(Sample, "Colour");
+            PartsData.DeleteAttribute(Sample, "Colour");
             attributes = ReadAttributes();
             Assert.Equal(1, attributes.Count);
             Assert.Equal("Seats", attributes[0]["Name"]);
@@ -62,11 +62,11 @@ namespace App.Tests
         }
 
         [Fact]
-        public void InsertGuidRecordStoresAnEntryUnderANewId()
+        public void InsertEntryStoresAnEntryUnderANewId()
         {
             TestDatabase.Create();
 
-            PartsData.InsertGuidRecord("Sample Vehicle", "Oil", "5W-30", "every 10000");
+            PartsData.InsertEntry("Sample Vehicle", "Oil", "5W-30", "every 10000");
 
             SourceDataSet.EntryDataTable entries = new SourceDataSet.EntryDataTable();
             new EntryTableAdapter().Fill(entries);
@@ -132,7 +132,7 @@ namespace App.Tests
             new ToolRepository().Insert(id, "Torque wrench", Sample, null, 10m, null, null, null, null, null, Guid.Empty, null);
 
             // The arguments in the order EditView passes them.
-            PartsData.UpdatePartRecord(id, "Torque wrench 1/2", Sample, "Acme", "TW-12", "Tool Shop", 89.50m,
+            PartsData.UpdateTool(id, "Torque wrench 1/2", Sample, "Acme", "TW-12", "Tool Shop", 89.50m,
                                        new DateTime(2019, 3, 2), new DateTime(2021, 4, 5), "2 years", "calibrated", Guid.Empty);
 
             Tool tool = new Tool(id, Sample);
@@ -204,7 +204,7 @@ namespace App.Tests
         public void PartTypesAreListedOnceAndByTheVehiclesThatHaveThem()
         {
             TestDatabase.Create();
-            PartsData.InsertRecord("Blue Van", "Transit", "LWB", "2004", DateTime.Now, 120000);
+            PartsData.InsertVehicle("Blue Van", "Transit", "LWB", "2004", DateTime.Now, 120000);
             Guid filter = Guid.NewGuid(), plug = Guid.NewGuid();
             new PartTypeAdapter().Insert(filter, "Engine", "Oil filter", null, true);
             new PartTypeAdapter().Insert(plug, "Engine", "Spark plug", null, true);
@@ -247,7 +247,7 @@ namespace App.Tests
         public void AggregateDataKeepsTheReadableRowsOfADamagedFile()
         {
             string location = TestDatabase.Create();
-            PartsData.InsertRecord("Blue Van", "Transit", "LWB", "2004", DateTime.Now, 120000);
+            PartsData.InsertVehicle("Blue Van", "Transit", "LWB", "2004", DateTime.Now, 120000);
             for (int i = 0; i < 400; i++)
                 PartsData.SaveValue(i, i);
             // The last page of the file, where the last values lie, is overwritten.

@@ -40,7 +40,7 @@ namespace App.Tests
         public void AVehicleGivesTheOdometerOfTheVehicleItNames()
         {
             TestDatabase.Create();
-            PartsData.InsertRecord("Blue Van", "Transit", "LWB", "2004", DateTime.Now, 120000);
+            PartsData.InsertVehicle("Blue Van", "Transit", "LWB", "2004", DateTime.Now, 120000);
 
             Vehicle vehicle = new Vehicle(Sample, 2, 0);
             Assert.Equal(0, vehicle.Odometer);

@@ -11,7 +11,7 @@ namespace App.Tests
         {
             TestDatabase.Create();
 
-            PartsData.InsertRecord("Blue Van", "Transit", "LWB", "2004", DateTime.Now, 120000);
+            PartsData.InsertVehicle("Blue Van", "Transit", "LWB", "2004", DateTime.Now, 120000);
 
             Assert.Equal(2, PartsData.RunWithRetry());
         }

@@ -106,7 +106,7 @@ namespace App.Data
                     Error_MessageBox.Show();
                     return;
                 }
-                PartsData.LookupCode(Vehicle.Name, int.Parse(EditBox.Text));
+                PartsData.SaveOdometer(Vehicle.Name, int.Parse(EditBox.Text));
                 DisplayLabel.Visibility = Visibility.Visible;
                 ValueLabel.Visibility = Visibility.Visible;
                 EditBox.Visibility = Visibility.Collapsed;

@@ -65,26 +65,26 @@ namespace App.Data
 
         public static List<string> GetNames()
         {
-            List<string> carsGroups = new List<string>();
+            List<string> names = new List<string>();
             TableDataSet.MainDataTable cars = new TableDataSet.MainDataTable();
             DatabaseService databaseServices = new DatabaseService();
 
               databaseServices.FillAll(cars);
                 foreach (TableDataSet.MainRow row in cars)
                 {
-                   carsGroups.Add(row[StringTable.GetString6()].ToString());
+                   names.Add(row[StringTable.GetString6()].ToString());
                 }
-            return carsGroups;
+            return names;
         }
 
-        public static int GetCount(string cargroup)
+        public static int GetOdometer(string vehicle)
         {
             TableDataSet.MainDataTable cars = new TableDataSet.MainDataTable();
             DatabaseService databaseServices = new DatabaseService();
-            databaseServices.Fill(cars, string.Concat(StringTable.GetString253(), EscapeQuotes(cargroup), StringTable.GetString241()));
+            databaseServices.Fill(cars, string.Concat(StringTable.GetString253(), EscapeQuotes(vehicle), StringTable.GetString241()));
 
-            // Indexing row 0 throws when no row matches the group, so callers must pass an
-            // existing group.
+            // Indexing row 0 throws when no row matches the vehicle, so callers must pass an
+            // existing vehicle.
             return cars[0].Number;
         }
 
@@ -99,15 +99,15 @@ namespace App.Data
             return count;
         }
 
-        public static int LookupCode(string key, int code)
+        public static int SaveOdometer(string vehicle, int odometer)
         {
             TableDataSet.LookupDataTable table = new TableDataSet.LookupDataTable();
             LookupService service = new LookupService();
-            service.Fill(table, StringTable.GetString253() + EscapeQuotes(key) + StringTable.GetString241());
-            return service.Lookup(code, key);
+            service.Fill(table, StringTable.GetString253() + EscapeQuotes(vehicle) + StringTable.GetString241());
+            return service.UpdateOdometer(odometer, vehicle);
         }
 
-        public static List<string> GetNamesFromSource()
+        public static List<string> GetEntryNames()
         {
             List<string> names = new List<string>();
             SourceDataSet.EntryDataTable table = new SourceDataSet.EntryDataTable();
@@ -126,19 +126,19 @@ namespace App.Data
             return databaseServices.Find(key);
         }
 
-        public static int InsertRecord(string key, string name, string text, string details, DateTime date, int value)
+        public static int InsertVehicle(string name, string model, string trim, string year, DateTime date, int odometer)
         {
             DatabaseService databaseServices = new DatabaseService();
-            return databaseServices.Insert(key, name, text, details, date, value, null);
+            return databaseServices.Insert(name, model, trim, year, date, odometer, null);
         }
 
-        public static void InsertGuidRecord(string key, string name, string text, string details)
+        public static void InsertEntry(string key, string name, string text, string details)
         {
             EntryWriter adapter = new EntryWriter();
             adapter.Insert(Guid.NewGuid(), key, name, text, details);
         }
 
-        public static void InsertTimedRecord(string key, string name, string text, string details, string note)
+        public static void InsertAttribute(string vehicle, string name, string text, string value, string note)
         {
             SourceDataSet dataSet = new SourceDataSet();
             AttributeNameTableAdapter attributeNameAdapter = new AttributeNameTableAdapter();
@@ -150,22 +150,22 @@ namespace App.Data
                 attributeNameAdapter.Insert(name, text);
             }
             AttributeTableAdapter attributeAdapter = new AttributeTableAdapter();
-            attributeAdapter.Insert(key, name, details, DateTime.Now, true, note);
+            attributeAdapter.Insert(vehicle, name, value, DateTime.Now, true, note);
         }
 
-        public static void InsertPair(string key, string name)
+        public static void DeleteAttribute(string vehicle, string name)
         {
             AttributeTableAdapter adapter = new AttributeTableAdapter();
-            adapter.Delete(key, name);
+            adapter.Delete(vehicle, name);
         }
 
-        public static void InsertDatedRecord(string key, string name, string text, DateTime date, bool active, string note)
+        public static void UpdateAttribute(string vehicle, string name, string value, DateTime date, bool active, string note)
         {
             AttributeTableAdapter adapter = new AttributeTableAdapter();
-            adapter.Update(key, name, text, date, active, note, key, name);
+            adapter.Update(vehicle, name, value, date, active, note, vehicle, name);
         }
 
-        public static List<string> GetNamesFromSourceS()
+        public static List<string> GetAttributeNames()
         {
             List<string> names = new List<string>();
             SourceDataSet.AttributeNameDataTable table = new SourceDataSet.AttributeNameDataTable();
@@ -178,121 +178,121 @@ namespace App.Data
             return names;
         }
 
-        public static bool HasMatchingRow(string key, string name)
+        public static bool HasAttribute(string vehicle, string name)
         {
             SourceDataSet.AttributeDataTable table = new SourceDataSet.AttributeDataTable();
             AttributeTableAdapter adapter = new AttributeTableAdapter();
-            adapter.Fill(table, StringTable.GetString240() + EscapeQuotes(key) + StringTable.GetString497() + EscapeQuotes(name) + StringTable.GetString241());
-            // As in HasRowsFor, true needs exactly one row for the key and name pair.
+            adapter.Fill(table, StringTable.GetString240() + EscapeQuotes(vehicle) + StringTable.GetString497() + EscapeQuotes(name) + StringTable.GetString241());
+            // As in HasRowsFor, true needs exactly one row for the vehicle and name pair.
             return table.Count == 1;
         }
 
-        public static ChoiceList GetItems()
+        public static ChoiceList GetStatuses()
         {
-            ChoiceList bodies = new ChoiceList();
-            PartData.StatusDataTable cars = new PartData.StatusDataTable();
+            ChoiceList statuses = new ChoiceList();
+            PartData.StatusDataTable table = new PartData.StatusDataTable();
             StatusTableAdapter adapter = new StatusTableAdapter();
 
-            adapter.Fill(cars);
-                foreach (PartData.StatusRow row in cars)
+            adapter.Fill(table);
+                foreach (PartData.StatusRow row in table)
                 {
-                    bodies.Add(new GenericItem(row[StringTable.GetString6()].ToString()));
+                    statuses.Add(new GenericItem(row[StringTable.GetString6()].ToString()));
                 }
 
-            return bodies;
+            return statuses;
         }
 
-        public static ChoiceList GetItemsFromSource()
+        public static ChoiceList GetSubsystems()
         {
-            ChoiceList powertrains = new ChoiceList();
+            ChoiceList subsystems = new ChoiceList();
             DataStore store = new DataStore();
-            PartData.SubsystemDataTable cars = new PartData.SubsystemDataTable();
-            store.Fill(cars);
-              foreach (PartData.SubsystemRow row in cars)
+            PartData.SubsystemDataTable table = new PartData.SubsystemDataTable();
+            store.Fill(table);
+              foreach (PartData.SubsystemRow row in table)
                 {
-                    powertrains.Add(new GenericItem(row[StringTable.GetString6()].ToString()));
+                    subsystems.Add(new GenericItem(row[StringTable.GetString6()].ToString()));
                 }
-            return powertrains;
+            return subsystems;
         }
 
-        public static List<string> GetNamesForKey(string cartype)
+        public static List<string> GetPartTypeNames(string subsystem)
         {
-            List<string> transmissions = new List<string>();
-            PartData.PartTypeDataTable cars = new PartData.PartTypeDataTable();
+            List<string> names = new List<string>();
+            PartData.PartTypeDataTable partTypes = new PartData.PartTypeDataTable();
             PartTypeAdapter adapter = new PartTypeAdapter();
 
-            adapter.Fill(cars, StringTable.GetString498() + EscapeQuotes(cartype) + StringTable.GetString241());
-                foreach (PartData.PartTypeRow row in cars)
+            adapter.Fill(partTypes, StringTable.GetString498() + EscapeQuotes(subsystem) + StringTable.GetString241());
+                foreach (PartData.PartTypeRow row in partTypes)
                 {
-                   transmissions.Add(row[StringTable.GetString6()].ToString());
+                   names.Add(row[StringTable.GetString6()].ToString());
                 }
 
-            return transmissions;
+            return names;
         }
 
-        public static Guid GetGuidForKey(string cargroup, string cartype)
+        public static Guid GetPartTypeId(string name, string subsystem)
         {
-            PartData.PartTypeDataTable cars = new PartData.PartTypeDataTable();
+            PartData.PartTypeDataTable partTypes = new PartData.PartTypeDataTable();
             PartTypeAdapter adapter = new PartTypeAdapter();
-            adapter.Fill(cars, StringTable.GetString253() + EscapeQuotes(cargroup) + StringTable.GetString499() + EscapeQuotes(cartype) + StringTable.GetString241());
-            // Throws when the group and type pair has no row. Callers create the type first or
-            // check it with TransmissionExists.
-            return cars[0].Id;
+            adapter.Fill(partTypes, StringTable.GetString253() + EscapeQuotes(name) + StringTable.GetString499() + EscapeQuotes(subsystem) + StringTable.GetString241());
+            // Throws when the name and subsystem pair has no row. Callers create the type first or
+            // check it with PartTypeExists.
+            return partTypes[0].Id;
         }
 
-        public static string GetNameForGuid(Guid cartype)
+        public static string GetPartTypeName(Guid id)
         {
-            PartData.PartTypeDataTable cars = new PartData.PartTypeDataTable();
+            PartData.PartTypeDataTable partTypes = new PartData.PartTypeDataTable();
             PartTypeAdapter adapter = new PartTypeAdapter();
             // A Guid's text holds only hex digits and hyphens, so it is concatenated without
             // escaping.
-            adapter.Fill(cars, StringTable.GetString425() + cartype + StringTable.GetString241());
-            return cars[0].Text;
+            adapter.Fill(partTypes, StringTable.GetString425() + id + StringTable.GetString241());
+            return partTypes[0].Text;
         }
 
-        private static bool TransmissionExists(string cargroup, string cartype)
+        private static bool PartTypeExists(string name, string subsystem)
         {
-            PartData.PartTypeDataTable cars = new PartData.PartTypeDataTable();
+            PartData.PartTypeDataTable partTypes = new PartData.PartTypeDataTable();
             PartTypeAdapter adapter = new PartTypeAdapter();
-            adapter.Fill(cars, StringTable.GetString253() + EscapeQuotes(cargroup) + StringTable.GetString499() + EscapeQuotes(cartype) + StringTable.GetString241());
+            adapter.Fill(partTypes, StringTable.GetString253() + EscapeQuotes(name) + StringTable.GetString499() + EscapeQuotes(subsystem) + StringTable.GetString241());
 
-            if (cars.Count == 1)
+            if (partTypes.Count == 1)
                 return true;
             else
                 return false;
         }
 
         /// <summary>
-        /// Returns true only when a stored row's Kind contradicts isquattro. Kind 0 conflicts with
-        /// a requested true, and Kinds 1 to 3 conflict with a requested false. A missing car type,
+        /// Returns true only when a stored row's Kind contradicts isKindZero. Kind 0 conflicts with
+        /// a requested true, and Kinds 1 to 3 conflict with a requested false. A missing part type,
         /// no rows, or any other Kind gives false.
         /// </summary>
-        public static bool UpdateFlag(string cargroup, string cartype, string enggroup, bool isquattro)
+        public static bool HasKindConflict(string name, string subsystem, string vehicle, bool isKindZero)
         {
-            PartData.PartRecord cars = new PartData.PartRecord();
+            PartData.PartRecord parts = new PartData.PartRecord();
             DataWriter writer = new DataWriter();
-            if (TransmissionExists(cargroup, cartype))
+            if (PartTypeExists(name, subsystem))
             {
-                writer.Fill(cars, StringTable.GetString240() + EscapeQuotes(enggroup) + StringTable.GetString500() + GetGuidForKey(cargroup, cartype) + StringTable.GetString241());
+                writer.Fill(parts, StringTable.GetString240() + EscapeQuotes(vehicle) + StringTable.GetString500() + GetPartTypeId(name, subsystem) + StringTable.GetString241());
             }
             else
             {
                 return false;
             }
             {
-                if (cars.Count > 0)
+                if (parts.Count > 0)
                 {
-                    foreach (PartData.PartRecordRow row in cars)
+                    foreach (PartData.PartRecordRow row in parts)
                     {
                         switch (row.Kind)
                         {
                             case 0:
-                                if (isquattro) return true;
+                                if (isKindZero) return true;
                                 break;
                             case 1:
                             case 2:
                             case 3:
-                                if (!isquattro) return true;
+                                if (!isKindZero) return true;
                                 break;
                             default:
                                 // Any Kind outside 0 to 3 ends the scan at once with false, even
@@ -305,75 +305,64 @@ namespace App.Data
             return false;
         }
 
-        private static bool CarTypeExists(Guid id, string cartype)
+        private static bool PartExists(Guid partTypeId, string vehicle)
         {
-            PartData.PartRecord cars = new PartData.PartRecord();
+            PartData.PartRecord parts = new PartData.PartRecord();
             DataWriter writer = new DataWriter();
-            writer.Fill(cars, StringTable.GetString240() + EscapeQuotes(cartype) + StringTable.GetString500() + id + StringTable.GetString241());
+            writer.Fill(parts, StringTable.GetString240() + EscapeQuotes(vehicle) + StringTable.GetString500() + partTypeId + StringTable.GetString241());
 
-            if (cars.Count == 1)
+            if (parts.Count == 1)
                 return true;
             else
                 return false;
 
         }
 
-        public static int SaveFullRecord(string cargroup, string cartype, string engine_size, string engine_code,  System.Nullable<decimal> rw_downgrade,  System.Nullable<decimal> rw_upgrade, System.Nullable<DateTime> pcoddate,  string chassis_Code, string doors, string frontBrakes,  System.Nullable<int> rear_index,  short brakes_index, System.Nullable<int> front_index, string rearBrakes, System.Nullable<Guid> cuveeid,  string lug_bolt,byte quatro)
+        public static int SaveFullRecord(string name, string subsystem, string vehicle, string manuf,  System.Nullable<decimal> price,  System.Nullable<decimal> laborPrice, System.Nullable<DateTime> purchased,  string warrantyLength, string description, string status,  System.Nullable<int> odometer,  short quantity, System.Nullable<int> nextRevision, string manufPartId, System.Nullable<Guid> photoGuid,  string retailer,byte kind)
         {
-            DataWriter carz = new DataWriter();
-            // A car type is created first when missing, so the GetGuidForKey call below finds
+            DataWriter writer = new DataWriter();
+            // A part type is created first when missing, so the GetPartTypeId call below finds
             // exactly one row instead of failing on an empty table.
-            if (!TransmissionExists(cargroup, cartype))
+            if (!PartTypeExists(name, subsystem))
             {
-                PartTypeAdapter cartypes = new PartTypeAdapter();
-                cartypes.Insert(System.Guid.NewGuid(), cartype, cargroup, doors, true);
+                PartTypeAdapter partTypes = new PartTypeAdapter();
+                partTypes.Insert(System.Guid.NewGuid(), subsystem, name, description, true);
             }
-            int carquatro;
-            // The stored byte and the flag are inverted: a nonzero quatro gives isquattro false,
-            // and zero gives true. UpdateFlag below relies on this mapping when it compares
-            // against the stored Kind values.
-            if (quatro != 0)
-            {
-                carquatro = 0;
-            }
-            else
-            {
-                carquatro = 1;
-            }
-            bool isquattro = carquatro != 0;
+            // HasKindConflict below compares this flag against the stored Kind values.
+            bool isKindZero = kind == 0;
 
-            // UpdateFlag returning true means an existing row for this engine group conflicts with
+            // HasKindConflict returning true means an existing row for this vehicle conflicts with
             // the requested flag, so nothing is written.
-            if (!UpdateFlag(cargroup, cartype, engine_size, isquattro))
+            if (!HasKindConflict(name, subsystem, vehicle, isKindZero))
             {
-                return carz.Update(GetGuidForKey(cargroup, cartype), engine_size, engine_code, rw_downgrade, pcoddate, chassis_Code, frontBrakes, doors, rear_index, brakes_index, front_index, rw_upgrade, rearBrakes, cuveeid, lug_bolt, quatro);
+                return writer.Update(GetPartTypeId(name, subsystem), vehicle, manuf, price, purchased, warrantyLength, status, description, odometer, quantity, nextRevision, laborPrice, manufPartId, photoGuid, retailer, kind);
             }
             // -1 tells the caller that no row was updated because of that conflict.
             return -1;
         }
 
-        public static int SaveRecordByGuid(Guid car_ID, string engine_Size, string engine_Code,  System.Nullable<decimal> rw_upgrade, System.Nullable<decimal> rw_downgrade, System.Nullable<DateTime> pcoddate, string doors, string chassis_Code, string frontBrakes,  int rear_index, short brakes_index,  System.Nullable<int> front_index, string rearBrakes,  System.Nullable<Guid> cuveeid,  string lug_bolt, byte quatro)
+        public static int SaveRecordByGuid(Guid partTypeId, string vehicle, string manuf,  System.Nullable<decimal> price, System.Nullable<decimal> laborPrice, System.Nullable<DateTime> purchased, string warrantyLength, string description, string status,  int odometer, short quantity,  System.Nullable<int> nextRevision, string manufPartId,  System.Nullable<Guid> photoGuid,  string retailer, byte kind)
         {
-            DataWriter carz = new DataWriter();
-            // The write happens only when no row exists for this id and engine size; -1 means the
+            DataWriter writer = new DataWriter();
+            // The write happens only when no row exists for this id and vehicle; -1 means the
             // pair was already taken.
-            if(!CarTypeExists(car_ID, engine_Size))
+            if(!PartExists(partTypeId, vehicle))
             {
-                return carz.Update(car_ID,engine_Size,engine_Code,rw_upgrade,pcoddate,doors,frontBrakes,chassis_Code,rear_index,brakes_index,front_index,rw_downgrade,rearBrakes,cuveeid,lug_bolt,quatro);
+                return writer.Update(partTypeId,vehicle,manuf,price,purchased,warrantyLength,status,description,odometer,quantity,nextRevision,laborPrice,manufPartId,photoGuid,retailer,kind);
             }
             return -1;
         }
 
         /// <summary>
-        /// Unlike SaveFullRecord, this performs no existence or flag check, and the car type must
-        /// already exist for GetGuidForKey to succeed.
+        /// Unlike SaveFullRecord, this performs no existence or flag check, and the part type must
+        /// already exist for GetPartTypeId to succeed.
         /// </summary>
-        public static int SaveRecordWithGuid(string cargroup, string cartype, string engine_size, string engine_code,  System.Nullable<decimal> rw_downgrade,  System.Nullable<decimal> rw_upgrade, System.Nullable<DateTime> pcoddate,  string chassis_Code, string doors, string frontBrakes,  System.Nullable<int> rear_index,  short brakes_index, System.Nullable<int> front_index, string rearBrakes, Guid cuveeid,  string lug_bolt,byte quatro)
+        public static int SaveRecordWithGuid(string name, string subsystem, string vehicle, string manuf,  System.Nullable<decimal> price,  System.Nullable<decimal> laborPrice, System.Nullable<DateTime> purchased,  string warrantyLength, string description, string status,  System.Nullable<int> odometer,  short quantity, System.Nullable<int> nextRevision, string manufPartId, Guid photoGuid,  string retailer,byte kind)
         {
-            DataWriter carz = new DataWriter();
-            Guid carTypeId = GetGuidForKey(cargroup, cartype);
+            DataWriter writer = new DataWriter();
+            Guid partTypeId = GetPartTypeId(name, subsystem);
 
-            return carz.Update(carTypeId, engine_size, engine_code, rw_downgrade, pcoddate, chassis_Code, frontBrakes, doors, rear_index, brakes_index, front_index, rw_upgrade, rearBrakes, new System.Nullable<Guid>(cuveeid), lug_bolt, quatro, carTypeId, engine_size);
+            return writer.Update(partTypeId, vehicle, manuf, price, purchased, warrantyLength, status, description, odometer, quantity, nextRevision, laborPrice, manufPartId, photoGuid, retailer, kind, partTypeId, vehicle);
         }
 
         public static int SaveByteFlag(Guid id, string name, byte flag)
@@ -420,9 +409,9 @@ namespace App.Data
             ServiceDataSet.PartHistoryDataTable table = new ServiceDataSet.PartHistoryDataTable();
             PartHistoryTableAdapter adapter = new PartHistoryTableAdapter();
             adapter.Fill(table, StringTable.GetString501() + EscapeQuotes(code) + StringTable.GetString504());
-            // The current reading comes from the group's main row; GetCount throws if the code has
+            // The current reading comes from the vehicle's row; GetOdometer throws if the code has
             // no row, so an unknown code fails here rather than returning an empty list.
-            int current = GetCount(code);
+            int current = GetOdometer(code);
             foreach (ServiceDataSet.PartHistoryRow row in table)
             {
                 // A part falls due at StartOdometer + Interval. It is listed when that point lies
@@ -448,7 +437,7 @@ namespace App.Data
             ServiceDataSet.PartHistoryDataTable table = new ServiceDataSet.PartHistoryDataTable();
             PartHistoryTableAdapter adapter = new PartHistoryTableAdapter();
             adapter.Fill(table, StringTable.GetString501() + EscapeQuotes(code) + StringTable.GetString504());
-            int current = GetCount(code);
+            int current = GetOdometer(code);
             foreach (ServiceDataSet.PartHistoryRow row in table)
             {
                 // Parts due at or before the current reading are counted as already due. This is
@@ -475,7 +464,7 @@ namespace App.Data
             return table[0].Id;
         }
 
-        public static Guid GetGuidByPair(string name, string code)
+        public static Guid GetToolId(string name, string code)
         {
             ToolDataSet.ToolDataTable table = new ToolDataSet.ToolDataTable();
             ToolRepository repository = new ToolRepository();
@@ -496,7 +485,7 @@ namespace App.Data
             return true;
         }
 
-        public static bool HasCodeRowPair(string name, string code)
+        public static bool ToolWithCodeExists(string name, string code)
         {
             ToolDataSet.ToolDataTable table = new ToolDataSet.ToolDataTable();
             ToolRepository repository = new ToolRepository();
@@ -508,7 +497,7 @@ namespace App.Data
             return true;
         }
 
-        public static int InsertPartRecord(string name, string description, string location, string notes, System.Nullable<decimal> price, System.Nullable<DateTime> purchased, System.Nullable<DateTime> serviced, string vendor, string category, Guid ownerId)
+        public static int InsertTool(string name, string description, string location, string notes, System.Nullable<decimal> price, System.Nullable<DateTime> purchased, System.Nullable<DateTime> serviced, string vendor, string category, Guid ownerId)
         {
             ToolRepository repository = new ToolRepository();
             // A name already held by exactly one tool blocks the insert, and -1 reports that
@@ -521,28 +510,28 @@ namespace App.Data
             return -1;
         }
 
-        public static int InsertPartRecordAlt(string name, string code, string description, string location, string notes, System.Nullable<decimal> price, System.Nullable<DateTime> purchased, System.Nullable<DateTime> serviced, string vendor, string category, Guid ownerId)
+        public static int InsertToolWithCode(string name, string code, string description, string location, string notes, System.Nullable<decimal> price, System.Nullable<DateTime> purchased, System.Nullable<DateTime> serviced, string vendor, string category, Guid ownerId)
         {
             ToolRepository repository = new ToolRepository();
             // Uniqueness here is checked on the name and code pair, not on the name alone as in
-            // InsertPartRecord.
-            if (!HasCodeRowPair(name, code))
+            // InsertTool.
+            if (!ToolWithCodeExists(name, code))
             {
                 return repository.Insert(Guid.NewGuid(), name, code, description, price, purchased, vendor, category, location, serviced, new System.Nullable<Guid>(Guid.Empty), notes);
             }
             return -1;
         }
 
-        public static int InsertPartRecordByGuid(string name, string code, string description, string location, string notes, System.Nullable<decimal> price, System.Nullable<DateTime> purchased, System.Nullable<DateTime> serviced, string vendor, string category, Guid ownerId)
+        public static int UpdateToolByNameAndCode(string name, string code, string description, string location, string notes, System.Nullable<decimal> price, System.Nullable<DateTime> purchased, System.Nullable<DateTime> serviced, string vendor, string category, Guid ownerId)
         {
             ToolRepository repository = new ToolRepository();
             // The row is located by its name and code, so this updates an existing tool and throws
             // if the pair is absent.
-            Guid id = GetGuidByPair(name, code);
+            Guid id = GetToolId(name, code);
             return repository.Update(id, name, code, description, price, purchased, vendor, category, location, serviced, new System.Nullable<Guid>(Guid.Empty), notes, id);
         }
 
-        public static int UpdatePartRecord(Guid id, string name, string code, string description, string location, string notes, System.Nullable<decimal> price, System.Nullable<DateTime> purchased, System.Nullable<DateTime> serviced, string vendor, string category, Guid ownerId)
+        public static int UpdateTool(Guid id, string name, string code, string description, string location, string notes, System.Nullable<decimal> price, System.Nullable<DateTime> purchased, System.Nullable<DateTime> serviced, string vendor, string category, Guid ownerId)
         {
             ToolRepository repository = new ToolRepository();
             // The id is passed twice: once as the new value and once to pick the row, so the key

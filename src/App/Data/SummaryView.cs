@@ -46,7 +46,7 @@ namespace App.Data
             decimal price;
             if (!decimal.TryParse(tool.Price, out price))
                 return;
-            PartsData.InsertPartRecordAlt(tool.Name, vehicleId, tool.Manufacturer, tool.ManufID, tool.Retailer, price, tool.PurchaseDate,
+            PartsData.InsertToolWithCode(tool.Name, vehicleId, tool.Manufacturer, tool.ManufID, tool.Retailer, price, tool.PurchaseDate,
                                           tool.LastCalibratedDate, tool.Warranty, tool.Comments, Guid.Empty);
             if (handler != null)
             {

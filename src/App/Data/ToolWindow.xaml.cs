@@ -81,7 +81,7 @@ namespace App.Data
             decimal price;
             if (!decimal.TryParse(ToolObject.Price, out price))
                 return;
-            PartsData.UpdatePartRecord(ToolObject.Id, ToolObject.Name, VehicleName, ToolObject.Manufacturer, ToolObject.ManufID,
+            PartsData.UpdateTool(ToolObject.Id, ToolObject.Name, VehicleName, ToolObject.Manufacturer, ToolObject.ManufID,
                                          ToolObject.Retailer, price, ToolObject.PurchaseDate, ToolObject.LastCalibratedDate, ToolObject.Warranty, ToolObject.Comments, Guid.Empty );
 
             // Subscribers are notified only after the update call has returned.

@@ -52,9 +52,9 @@ namespace App.Tabs
     /// </summary>
     public void Save()
     {
-      // Nothing is saved unless PartsData.HasMatchingRow is true for this vehicle name and custom
+      // Nothing is saved unless PartsData.HasAttribute is true for this vehicle name and custom
       // attribute name, and this check comes before the access check.
-      if (!PartsData.HasMatchingRow(this.AttributeInfo.VehicleName, this.AttributeInfo.CustomAttribName))
+      if (!PartsData.HasAttribute(this.AttributeInfo.VehicleName, this.AttributeInfo.CustomAttribName))
         return;
       if (new AccessCheck().IsAllowed())
       {
@@ -64,11 +64,11 @@ namespace App.Tabs
         {
           if (this.VehicleCombo.SelectedValue == null)
             return;
-          PartsData.InsertTimedRecord(this.AttributeInfo.VehicleName, this.VehicleCombo.SelectedValue.ToString(), StringTable.GetString608(), this.AttributeInfo.AttribValue, this.AttributeInfo.AttribDescr);
+          PartsData.InsertAttribute(this.AttributeInfo.VehicleName, this.VehicleCombo.SelectedValue.ToString(), StringTable.GetString608(), this.AttributeInfo.AttribValue, this.AttributeInfo.AttribDescr);
         }
         else
         {
-          PartsData.InsertTimedRecord(this.AttributeInfo.VehicleName, this.AttributeInfo.CustomAttribName, StringTable.GetString608(), this.AttributeInfo.AttribValue, this.AttributeInfo.AttribDescr);
+          PartsData.InsertAttribute(this.AttributeInfo.VehicleName, this.AttributeInfo.CustomAttribName, StringTable.GetString608(), this.AttributeInfo.AttribValue, this.AttributeInfo.AttribDescr);
           // After a typed attribute is saved, the combo is shown again so the next entry starts
           // from the list.
           this.ValueBox.Visibility = System.Windows.Visibility.Collapsed;

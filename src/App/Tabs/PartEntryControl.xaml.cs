@@ -24,7 +24,7 @@ namespace App.Tabs
             this.buildName = buildName;
             part = new Part();
             DataContext = part;
-            SubsystemComboBox.ItemsSource = PartsData.GetItemsFromSource();
+            SubsystemComboBox.ItemsSource = PartsData.GetSubsystems();
             NewPartNameTextBox.IsEnabled = false;
         }
 
@@ -64,7 +64,7 @@ namespace App.Tabs
             if (SubsystemComboBox.SelectedValue.ToString() != StringTable.GetString2())
             {
                 part.SelectedSubsystem = SubsystemComboBox.SelectedValue.ToString();
-                partNames = PartsData.GetNamesForKey(part.SelectedSubsystem);
+                partNames = PartsData.GetPartTypeNames(part.SelectedSubsystem);
                 // With no existing parts there is nothing to pick, so the form goes straight to
                 // typing a new name.
                 if (partNames.Count == 0)
@@ -126,7 +126,7 @@ namespace App.Tabs
 
             // A true result requires confirmation first. Declining returns without saving or
             // notifying.
-            if (PartsData.UpdateFlag(partName, part.SelectedSubsystem, buildName, true))
+            if (PartsData.HasKindConflict(partName, part.SelectedSubsystem, buildName, true))
             {
                 ConfirmDialog dialog = new ConfirmDialog();
                 bool confirmed = dialog.Confirm();
@@ -139,7 +139,7 @@ namespace App.Tabs
                 PartsData.SaveFullRecord(partName, part.SelectedSubsystem, buildName, part.Manufacturer, purchasePrice, laborPrice, PurchaseDatePicker.Value, part.WarrantyLength, part.Description, warrantyText, part.OdometerReading, part.Quantity, null, part.ManufPartID, null, part.Retailer, 0);
             // PartId is set before listeners are notified, so a PartAdded handler can read the
             // saved record's id. It stays Guid.Empty if the control is closed without saving.
-            partId = PartsData.GetGuidForKey(partName, part.SelectedSubsystem);
+            partId = PartsData.GetPartTypeId(partName, part.SelectedSubsystem);
 
             if (savedHandler != null)
                 savedHandler(sender, e);

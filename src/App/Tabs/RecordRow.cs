@@ -29,9 +29,9 @@ namespace App.Tabs {
             ConfirmDialog dialog = new ConfirmDialog();
             bool confirmed = dialog.Confirm();
             if (confirmed) {
-                // After confirmation, the row's key goes to PartsData.InsertPair with this vehicle
-                // id, and subscribers are notified so the owner can refresh.
-                PartsData.InsertPair(vehicleId, this.KeyLabel.Content.ToString());
+                // After confirmation, the row's key goes to PartsData.DeleteAttribute with this
+                // vehicle id, and subscribers are notified so the owner can refresh.
+                PartsData.DeleteAttribute(vehicleId, this.KeyLabel.Content.ToString());
                 if (this.SaveCompleted != null) {
                     {
                         this.SaveCompleted(this, null);
@@ -81,7 +81,7 @@ namespace App.Tabs {
                 return;
             }
             // Save the changes, refresh the display and enable edit button
-            PartsData.InsertDatedRecord(vehicleId, KeyLabel.Content.ToString(), this.ValueBox.Text, DateTime.Now, ActiveCheck.IsChecked.Value, NoteBox.Text);
+            PartsData.UpdateAttribute(vehicleId, KeyLabel.Content.ToString(), this.ValueBox.Text, DateTime.Now, ActiveCheck.IsChecked.Value, NoteBox.Text);
             // Refresh the display and enable the border
             ActiveCheck.IsEnabled = false;
             // These steps undo every change EditButton_Click makes, returning the row to its

@@ -305,36 +305,36 @@ namespace App.Tabs
             string trim = (trimTextBox.Text == System.String.Empty) ? trimCombo.SelectedValue.ToString() : trimTextBox.Text;
            
             // The main vehicle row is written first, so the attribute records below follow it.
-            PartsData.InsertRecord(NewVehicleObject.Name, model, trim, 
+            PartsData.InsertVehicle(NewVehicleObject.Name, model, trim, 
             manufacturerCombo.SelectedValue.ToString(), DateTime.Now, Convert.ToInt32(NewVehicleObject.CurrentOdometer)  );
           
             // Each optional attribute becomes its own timed record, written only when set. The
             // price is skipped when it is 0.
             if (NewVehicleObject.Trim != null)
             {
-                PartsData.InsertTimedRecord(NewVehicleObject.Name, LabelSwitch.GetLabel( LabelSwitch.Manager.newveh3), LabelSwitch.GetLabel( LabelSwitch.Manager.registerToolLabel17), NewVehicleObject.Trim, null);
+                PartsData.InsertAttribute(NewVehicleObject.Name, LabelSwitch.GetLabel( LabelSwitch.Manager.newveh3), LabelSwitch.GetLabel( LabelSwitch.Manager.registerToolLabel17), NewVehicleObject.Trim, null);
             }
             if (NewVehicleObject.VIN != null)
             {
-                PartsData.InsertTimedRecord(NewVehicleObject.Name, LabelSwitch.GetLabel(LabelSwitch.Manager.vin), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel17), NewVehicleObject.VIN, null);
+                PartsData.InsertAttribute(NewVehicleObject.Name, LabelSwitch.GetLabel(LabelSwitch.Manager.vin), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel17), NewVehicleObject.VIN, null);
             }
             if (NewVehicleObject.Color != null)
             {
-                PartsData.InsertTimedRecord(NewVehicleObject.Name, LabelSwitch.GetLabel(LabelSwitch.Manager.newveh35), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel13), NewVehicleObject.Color, null);
+                PartsData.InsertAttribute(NewVehicleObject.Name, LabelSwitch.GetLabel(LabelSwitch.Manager.newveh35), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel13), NewVehicleObject.Color, null);
             }
             if (NewVehicleObject.PurchaseOdometer != null)
             {
-                PartsData.InsertTimedRecord(NewVehicleObject.Name, LabelSwitch.GetLabel(LabelSwitch.Manager.newveh37), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel17), NewVehicleObject.PurchaseOdometer.ToString(), null);
+                PartsData.InsertAttribute(NewVehicleObject.Name, LabelSwitch.GetLabel(LabelSwitch.Manager.newveh37), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel17), NewVehicleObject.PurchaseOdometer.ToString(), null);
             }
             if (NewVehicleObject.Price != 0)
             {
-                PartsData.InsertTimedRecord(NewVehicleObject.Name, StringTable.GetString613(), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel17), NewVehicleObject.Price.ToString(), null);
+                PartsData.InsertAttribute(NewVehicleObject.Name, StringTable.GetString613(), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel17), NewVehicleObject.Price.ToString(), null);
             }
             if (purchaseDatePicker.Value != null)
             {
                 // Keeps the text before the first space, which is the date part of the value in
                 // the current culture's format.
-                PartsData.InsertTimedRecord(NewVehicleObject.Name, LabelSwitch.GetLabel(LabelSwitch.Manager.newveh38), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel17), purchaseDatePicker.Value.ToString().Split(' ')[0], null);
+                PartsData.InsertAttribute(NewVehicleObject.Name, LabelSwitch.GetLabel(LabelSwitch.Manager.newveh38), LabelSwitch.GetLabel(LabelSwitch.Manager.registerToolLabel17), purchaseDatePicker.Value.ToString().Split(' ')[0], null);
             }
 
             // Boxes are passed in a fixed order. Once a call returns true, every later box is

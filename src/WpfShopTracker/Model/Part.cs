@@ -50,7 +50,7 @@ namespace WpfShopTracker.Model
         {
             m_subsystemList = new ChoiceList();
             m_partNameList = new ChoiceList();
-            m_statusList = PartsData.GetItems();
+            m_statusList = PartsData.GetStatuses();
         }
         public string CurrentStatus
         {
@@ -213,7 +213,7 @@ namespace WpfShopTracker.Model
             m_partAdapter.FillByPartGuid(m_partsDataTable.Parts, StringTable.GetString482() + newPartGuid + StringTable.GetString483() + PartsData.EscapeQuotes(vehicleName) + StringTable.GetString583());
             PartGuid = newPartGuid;
             SelectedSubsystem = m_partsDataTable.PartSubsystems[0].Subsystem;
-            SelectedPart = PartsData.GetNameForGuid(newPartGuid);
+            SelectedPart = PartsData.GetPartTypeName(newPartGuid);
             if (m_partsDataTable.Parts[0].IsDescriptionNull())
             {
                 Description = StringTable.GetString2();
@@ -302,7 +302,7 @@ namespace WpfShopTracker.Model
             } else {
                 PhotoGuid = m_partsDataTable.Parts[0].PhotoGuid;
             }
-            StatusList = PartsData.GetItems();
+            StatusList = PartsData.GetStatuses();
         }
     }
 }
