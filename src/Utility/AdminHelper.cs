@@ -10,7 +10,7 @@ namespace Utility
         /// <summary>
         /// Asks for a photo file; null when the question is cancelled.
         /// </summary>
-        public static string SelectEntry()
+        public static string SelectPhoto()
         {
             Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog();
             dialog.Filter = "Images|*.jpg;*.jpeg;*.png;*.bmp;*.gif|All files|*.*";
@@ -21,7 +21,7 @@ namespace Utility
         /// Stores the file at path as a photo of the vehicle; an empty path stores nothing. Returns
         /// true when the file could not be stored, and says why only when report is true.
         /// </summary>
-        public static bool ChangeManufacturer(string path, string vehicleName, bool report)
+        public static bool StorePhoto(string path, string vehicleName, bool report)
         {
             if (string.IsNullOrEmpty(path))
             {

@@ -18,8 +18,8 @@ namespace App.Tests
             string file = Path.Combine(Path.GetDirectoryName(location), "van.jpg");
             File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
 
-            Assert.False(AdminHelper.ChangeManufacturer(file, Sample, false));
-            Assert.False(AdminHelper.ChangeManufacturer(string.Empty, Sample, false));
+            Assert.False(AdminHelper.StorePhoto(file, Sample, false));
+            Assert.False(AdminHelper.StorePhoto(string.Empty, Sample, false));
 
             LocalPhoto photos = new LocalPhoto(Sample);
             Assert.Equal(1, photos.PhotoCount);
@@ -31,7 +31,7 @@ namespace App.Tests
         {
             string location = TestDatabase.Create();
 
-            Assert.True(AdminHelper.ChangeManufacturer(Path.Combine(Path.GetDirectoryName(location), "none.jpg"), Sample, false));
+            Assert.True(AdminHelper.StorePhoto(Path.Combine(Path.GetDirectoryName(location), "none.jpg"), Sample, false));
 
             Assert.Equal(0, new LocalPhoto(Sample).PhotoCount);
         }

@@ -12,16 +12,16 @@ namespace App.Tabs
     /// </summary>
     public partial class PartEntryControl : UserControl
     {
-        string buildName;
+        string vehicleName;
         Part part;
         List<string> partNames;
         SavedHandler savedHandler;
         Guid partId;
 
-        public PartEntryControl(string buildName)
+        public PartEntryControl(string vehicleName)
         {
             InitializeComponent();
-            this.buildName = buildName;
+            this.vehicleName = vehicleName;
             part = new Part();
             DataContext = part;
             SubsystemComboBox.ItemsSource = PartsData.GetSubsystems();
@@ -41,10 +41,10 @@ namespace App.Tabs
             get { return partId; }
         }
 
-        public string BuildName
+        public string VehicleName
         {
-            get { return buildName; }
-            set { buildName = value; }
+            get { return vehicleName; }
+            set { vehicleName = value; }
         }
 
         private void CloseButton_Click(object sender, RoutedEventArgs e)
@@ -126,17 +126,17 @@ namespace App.Tabs
 
             // A true result requires confirmation first. Declining returns without saving or
             // notifying.
-            if (PartsData.HasKindConflict(partName, part.SelectedSubsystem, buildName, true))
+            if (PartsData.HasKindConflict(partName, part.SelectedSubsystem, vehicleName, true))
             {
                 ConfirmDialog dialog = new ConfirmDialog();
                 bool confirmed = dialog.Confirm();
                 if (!confirmed)
                     return;
 
-                PartsData.SaveRecordWithGuid(partName, part.SelectedSubsystem, buildName, part.Manufacturer, purchasePrice, laborPrice, PurchaseDatePicker.Value, part.WarrantyLength, part.Description, warrantyText, part.OdometerReading, part.Quantity, null, part.ManufPartID, Guid.Empty, part.Retailer, 0);
+                PartsData.SaveRecordWithGuid(partName, part.SelectedSubsystem, vehicleName, part.Manufacturer, purchasePrice, laborPrice, PurchaseDatePicker.Value, part.WarrantyLength, part.Description, warrantyText, part.OdometerReading, part.Quantity, null, part.ManufPartID, Guid.Empty, part.Retailer, 0);
             }
             else
-                PartsData.SaveFullRecord(partName, part.SelectedSubsystem, buildName, part.Manufacturer, purchasePrice, laborPrice, PurchaseDatePicker.Value, part.WarrantyLength, part.Description, warrantyText, part.OdometerReading, part.Quantity, null, part.ManufPartID, null, part.Retailer, 0);
+                PartsData.SaveFullRecord(partName, part.SelectedSubsystem, vehicleName, part.Manufacturer, purchasePrice, laborPrice, PurchaseDatePicker.Value, part.WarrantyLength, part.Description, warrantyText, part.OdometerReading, part.Quantity, null, part.ManufPartID, null, part.Retailer, 0);
             // PartId is set before listeners are notified, so a PartAdded handler can read the
             // saved record's id. It stays Guid.Empty if the control is closed without saving.
             partId = PartsData.GetPartTypeId(partName, part.SelectedSubsystem);

@@ -23,7 +23,7 @@ namespace App.Tabs
 
         // Controller objects for managing DataSets
         private global::App.Views.PartData partData = new global::App.Views.PartData();    // Holds current car's part and consumable data
-        private global::DataAccess.PartTypeAdapter actionStore = new global::DataAccess.PartTypeAdapter();
+        private global::DataAccess.PartTypeAdapter partTypeAdapter = new global::DataAccess.PartTypeAdapter();
         private global::App.Views.DataStore dataStore = new global::App.Views.DataStore();
         private global::App.Views.DataWriter dataWriter = new global::App.Views.DataWriter();
 
@@ -83,7 +83,7 @@ namespace App.Tabs
 
             if (partEditor != null)
             {
-                partEditor.BuildName = vehicleKey;
+                partEditor.VehicleName = vehicleKey;
             }
 
             if (detailsControl != null)
@@ -114,7 +114,7 @@ namespace App.Tabs
         {
             // The name is placed inside a quoted filter string.
             string escapedKey = global::App.Data.PartsData.EscapeQuotes(vehicleKey);
-            actionStore.Fill(partData.PartTypes, StringTable.GetString319() + escapedKey + StringTable.GetString495());
+            partTypeAdapter.Fill(partData.PartTypes, StringTable.GetString319() + escapedKey + StringTable.GetString495());
             dataStore.FillByPartGuid(partData.PartSubsystems, StringTable.GetString319() + escapedKey + StringTable.GetString495());
             dataWriter.Fill(partData.Parts, StringTable.GetString321() + escapedKey + StringTable.GetString495());
 

@@ -340,58 +340,58 @@ namespace App.Tabs
             // Boxes are passed in a fixed order. Once a call returns true, every later box is
             // still passed, but with false as the third argument.
             bool _wasError = false;
-            if (AdminHelper.ChangeManufacturer(lookupNoteBox.Text, NewVehicleObject.Name, true))
+            if (AdminHelper.StorePhoto(lookupNoteBox.Text, NewVehicleObject.Name, true))
             {
      
                 _wasError = true;
             }
             if (!_wasError)
             {
-                _wasError=AdminHelper.ChangeManufacturer(serviceDateBox.Text, NewVehicleObject.Name, true);
+                _wasError=AdminHelper.StorePhoto(serviceDateBox.Text, NewVehicleObject.Name, true);
             }
             else
             {
-                AdminHelper.ChangeManufacturer(serviceDateBox.Text, NewVehicleObject.Name, false);
+                AdminHelper.StorePhoto(serviceDateBox.Text, NewVehicleObject.Name, false);
             }
             if (!_wasError)
             {
-                _wasError=AdminHelper.ChangeManufacturer(serviceTypeBox.Text, NewVehicleObject.Name, true);
+                _wasError=AdminHelper.StorePhoto(serviceTypeBox.Text, NewVehicleObject.Name, true);
             }
             else
             {
-                AdminHelper.ChangeManufacturer(serviceTypeBox.Text, NewVehicleObject.Name, false);
+                AdminHelper.StorePhoto(serviceTypeBox.Text, NewVehicleObject.Name, false);
             }
             if (!_wasError)
             {
-                _wasError=AdminHelper.ChangeManufacturer(serviceCostBox.Text, NewVehicleObject.Name, true);
+                _wasError=AdminHelper.StorePhoto(serviceCostBox.Text, NewVehicleObject.Name, true);
             }
             else
             {
-                AdminHelper.ChangeManufacturer(serviceCostBox.Text, NewVehicleObject.Name, false);
+                AdminHelper.StorePhoto(serviceCostBox.Text, NewVehicleObject.Name, false);
             }
             if (!_wasError)
             {
-                _wasError=AdminHelper.ChangeManufacturer(serviceNotesBox.Text, NewVehicleObject.Name, true);
+                _wasError=AdminHelper.StorePhoto(serviceNotesBox.Text, NewVehicleObject.Name, true);
             }
             else
             {
-                AdminHelper.ChangeManufacturer(serviceNotesBox.Text, NewVehicleObject.Name, false);
+                AdminHelper.StorePhoto(serviceNotesBox.Text, NewVehicleObject.Name, false);
             }
             if (!_wasError)
             {
-                _wasError = AdminHelper.ChangeManufacturer(serviceMileageBox.Text, NewVehicleObject.Name, true);
+                _wasError = AdminHelper.StorePhoto(serviceMileageBox.Text, NewVehicleObject.Name, true);
             }
             else
             {
-                AdminHelper.ChangeManufacturer(serviceMileageBox.Text, NewVehicleObject.Name, false);
+                AdminHelper.StorePhoto(serviceMileageBox.Text, NewVehicleObject.Name, false);
             }
             if (!_wasError)
             {
-                _wasError=AdminHelper.ChangeManufacturer(serviceShopBox.Text, NewVehicleObject.Name, true);
+                _wasError=AdminHelper.StorePhoto(serviceShopBox.Text, NewVehicleObject.Name, true);
             }
             else
             {
-                AdminHelper.ChangeManufacturer(serviceShopBox.Text, NewVehicleObject.Name, false);
+                AdminHelper.StorePhoto(serviceShopBox.Text, NewVehicleObject.Name, false);
             }
         }
         /// <summary>
@@ -425,11 +425,11 @@ namespace App.Tabs
             }
         }
         /// <summary>
-        /// When SelectEntry returns null, the box is cleared rather than left with its old text.
+        /// When SelectPhoto returns null, the box is cleared rather than left with its old text.
         /// </summary>
         private void FillFromSelection(TextBox box)
         {
-            string selected = AdminHelper.SelectEntry();
+            string selected = AdminHelper.SelectPhoto();
             if (selected != null)
             {
                 box.Text = selected;
