@@ -41,7 +41,7 @@ namespace App.Tabs
             remove { this.Handler = (VehicleSavedHandler)System.Delegate.Remove(Handler, value); }
         }
         /// <summary>
-        /// Raised by saveVehicleButton's click and passes the routed event args through unchanged.
+        /// Raised by closeButton's click and passes the routed event args through unchanged.
         /// </summary>
         public event VehicleClosedHandler Closed
         {
@@ -340,58 +340,58 @@ namespace App.Tabs
             // Boxes are passed in a fixed order. Once a call returns true, every later box is
             // still passed, but with false as the third argument.
             bool _wasError = false;
-            if (AdminHelper.StorePhoto(lookupNoteBox.Text, NewVehicleObject.Name, true))
+            if (AdminHelper.StorePhoto(photoBox.Text, NewVehicleObject.Name, true))
             {
      
                 _wasError = true;
             }
             if (!_wasError)
             {
-                _wasError=AdminHelper.StorePhoto(serviceDateBox.Text, NewVehicleObject.Name, true);
+                _wasError=AdminHelper.StorePhoto(morePhotoBox1.Text, NewVehicleObject.Name, true);
             }
             else
             {
-                AdminHelper.StorePhoto(serviceDateBox.Text, NewVehicleObject.Name, false);
+                AdminHelper.StorePhoto(morePhotoBox1.Text, NewVehicleObject.Name, false);
             }
             if (!_wasError)
             {
-                _wasError=AdminHelper.StorePhoto(serviceTypeBox.Text, NewVehicleObject.Name, true);
+                _wasError=AdminHelper.StorePhoto(morePhotoBox2.Text, NewVehicleObject.Name, true);
             }
             else
             {
-                AdminHelper.StorePhoto(serviceTypeBox.Text, NewVehicleObject.Name, false);
+                AdminHelper.StorePhoto(morePhotoBox2.Text, NewVehicleObject.Name, false);
             }
             if (!_wasError)
             {
-                _wasError=AdminHelper.StorePhoto(serviceCostBox.Text, NewVehicleObject.Name, true);
+                _wasError=AdminHelper.StorePhoto(morePhotoBox3.Text, NewVehicleObject.Name, true);
             }
             else
             {
-                AdminHelper.StorePhoto(serviceCostBox.Text, NewVehicleObject.Name, false);
+                AdminHelper.StorePhoto(morePhotoBox3.Text, NewVehicleObject.Name, false);
             }
             if (!_wasError)
             {
-                _wasError=AdminHelper.StorePhoto(serviceNotesBox.Text, NewVehicleObject.Name, true);
+                _wasError=AdminHelper.StorePhoto(morePhotoBox4.Text, NewVehicleObject.Name, true);
             }
             else
             {
-                AdminHelper.StorePhoto(serviceNotesBox.Text, NewVehicleObject.Name, false);
+                AdminHelper.StorePhoto(morePhotoBox4.Text, NewVehicleObject.Name, false);
             }
             if (!_wasError)
             {
-                _wasError = AdminHelper.StorePhoto(serviceMileageBox.Text, NewVehicleObject.Name, true);
+                _wasError = AdminHelper.StorePhoto(morePhotoBox5.Text, NewVehicleObject.Name, true);
             }
             else
             {
-                AdminHelper.StorePhoto(serviceMileageBox.Text, NewVehicleObject.Name, false);
+                AdminHelper.StorePhoto(morePhotoBox5.Text, NewVehicleObject.Name, false);
             }
             if (!_wasError)
             {
-                _wasError=AdminHelper.StorePhoto(serviceShopBox.Text, NewVehicleObject.Name, true);
+                _wasError=AdminHelper.StorePhoto(morePhotoBox6.Text, NewVehicleObject.Name, true);
             }
             else
             {
-                AdminHelper.StorePhoto(serviceShopBox.Text, NewVehicleObject.Name, false);
+                AdminHelper.StorePhoto(morePhotoBox6.Text, NewVehicleObject.Name, false);
             }
         }
         /// <summary>
@@ -437,33 +437,33 @@ namespace App.Tabs
             }
             box.Clear();
         }
-        private void BtnLookupNote_Click(object sender, RoutedEventArgs e)
+        private void BtnPhoto_Click(object sender, RoutedEventArgs e)
         {
-            FillFromSelection(lookupNoteBox);
+            FillFromSelection(photoBox);
         }
-        private void BtnServiceDate_Click(object sender, RoutedEventArgs e)
+        private void BtnMorePhoto1_Click(object sender, RoutedEventArgs e)
         {
-            FillFromSelection(serviceDateBox);
+            FillFromSelection(morePhotoBox1);
         }
-        private void BtnServiceType_Click(object sender, RoutedEventArgs e)
+        private void BtnMorePhoto2_Click(object sender, RoutedEventArgs e)
         {
-            FillFromSelection(serviceTypeBox);
+            FillFromSelection(morePhotoBox2);
         }
-        private void BtnServiceCost_Click(object sender, RoutedEventArgs e)
+        private void BtnMorePhoto3_Click(object sender, RoutedEventArgs e)
         {
-            FillFromSelection(serviceCostBox);
+            FillFromSelection(morePhotoBox3);
         }
-        private void BtnServiceNotes_Click(object sender, RoutedEventArgs e)
+        private void BtnMorePhoto4_Click(object sender, RoutedEventArgs e)
         {
-            FillFromSelection(serviceNotesBox);
+            FillFromSelection(morePhotoBox4);
         }
-        private void BtnServiceMileage_Click(object sender, RoutedEventArgs e)
+        private void BtnMorePhoto5_Click(object sender, RoutedEventArgs e)
         {
-            FillFromSelection(serviceMileageBox);
+            FillFromSelection(morePhotoBox5);
         }
-        private void BtnServiceShop_Click(object sender, RoutedEventArgs e)
+        private void BtnMorePhoto6_Click(object sender, RoutedEventArgs e)
         {
-            FillFromSelection(serviceShopBox);
+            FillFromSelection(morePhotoBox6);
         }
     }
 }
