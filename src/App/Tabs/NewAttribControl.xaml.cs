@@ -7,7 +7,7 @@ using WpfShopTracker;
 namespace App.Tabs
 {
   /// <summary>
-  /// NewAttribControl
+  /// Enters a new attribute of a vehicle: a listed or typed name, its value and description.
   /// </summary>
   public partial class AttributeEditor : System.Windows.Controls.UserControl
   {
@@ -29,9 +29,9 @@ namespace App.Tabs
       this.InitializeComponent();
       // The instance comes from the "nai" resource declared in the XAML, so FindResource has to
       // run after InitializeComponent, and the binding and the combo share this one object.
-      this.AttributeInfo = (NewAttributeInfo) this.FindResource((object) "nai");
-      this.DataContext = (object) this.AttributeInfo;
-      this.VehicleCombo.ItemsSource = (System.Collections.IEnumerable) this.AttributeInfo.AttributeList;
+      this.AttributeInfo = (NewAttributeInfo) this.FindResource("nai");
+      this.DataContext = this.AttributeInfo;
+      this.AttributeCombo.ItemsSource = this.AttributeInfo.AttributeList;
     }
 
     /// <summary>
@@ -40,9 +40,9 @@ namespace App.Tabs
     /// <returns><c>true</c> if the form has no validation errors; otherwise, <c>false</c>.</returns>
     public bool IsValid()
     {
-      // ValueBox is checked even while it is collapsed, so a leftover error in a hidden
+      // CustomNameBox is checked even while it is collapsed, so a leftover error in a hidden
       // custom-name box still blocks saving.
-      if (System.Windows.Controls.Validation.GetHasError((System.Windows.DependencyObject) this.ValueBox) || System.Windows.Controls.Validation.GetHasError((System.Windows.DependencyObject) this.NameBox) || System.Windows.Controls.Validation.GetHasError((System.Windows.DependencyObject) this.DescriptionBox))
+      if (System.Windows.Controls.Validation.GetHasError(this.CustomNameBox) || System.Windows.Controls.Validation.GetHasError(this.ValueBox) || System.Windows.Controls.Validation.GetHasError(this.DescriptionBox))
         return false;
       return true;
     }
@@ -58,39 +58,39 @@ namespace App.Tabs
         return;
       if (new AccessCheck().IsAllowed())
       {
-        // A collapsed ValueBox means the attribute name comes from the combo selection. A visible
-        // one means it was typed into ValueBox.
-        if (this.ValueBox.Visibility == System.Windows.Visibility.Collapsed)
+        // A collapsed CustomNameBox means the attribute name comes from the combo selection. A
+        // visible one means it was typed into CustomNameBox.
+        if (this.CustomNameBox.Visibility == System.Windows.Visibility.Collapsed)
         {
-          if (this.VehicleCombo.SelectedValue == null)
+          if (this.AttributeCombo.SelectedValue == null)
             return;
-          PartsData.InsertAttribute(this.AttributeInfo.VehicleName, this.VehicleCombo.SelectedValue.ToString(), StringTable.GetString608(), this.AttributeInfo.AttribValue, this.AttributeInfo.AttribDescr);
+          PartsData.InsertAttribute(this.AttributeInfo.VehicleName, this.AttributeCombo.SelectedValue.ToString(), StringTable.GetString608(), this.AttributeInfo.AttribValue, this.AttributeInfo.AttribDescr);
         }
         else
         {
           PartsData.InsertAttribute(this.AttributeInfo.VehicleName, this.AttributeInfo.CustomAttribName, StringTable.GetString608(), this.AttributeInfo.AttribValue, this.AttributeInfo.AttribDescr);
           // After a typed attribute is saved, the combo is shown again so the next entry starts
           // from the list.
-          this.ValueBox.Visibility = System.Windows.Visibility.Collapsed;
-          this.VehicleCombo.Visibility = System.Windows.Visibility.Visible;
+          this.CustomNameBox.Visibility = System.Windows.Visibility.Collapsed;
+          this.AttributeCombo.Visibility = System.Windows.Visibility.Visible;
         }
       }
     }
 
     /// <summary>
-    /// Handles the SelectionChanged event of the VehicleCombo control.
+    /// Handles the SelectionChanged event of the AttributeCombo control.
     /// </summary>
     /// <param name="sender">The sender.</param>
     /// <param name="e">The <see cref="T:System.Windows.Controls.SelectionChangedEventArgs" /> instance containing the event data.</param>
-    private void VehicleCombo_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+    private void AttributeCombo_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
     {
       // Only the entry equal to StringTable.GetString616 switches to free-text entry. Any other
       // selection, or none, leaves the combo showing.
-      if (this.VehicleCombo.SelectedValue == null || !(this.VehicleCombo.SelectedValue.ToString() == StringTable.GetString616()))
+      if (this.AttributeCombo.SelectedValue == null || !(this.AttributeCombo.SelectedValue.ToString() == StringTable.GetString616()))
         return;
-      this.VehicleCombo.Visibility = System.Windows.Visibility.Collapsed;
-      this.ValueBox.Visibility = System.Windows.Visibility.Visible;
-      this.ValueBox.Focus();
+      this.AttributeCombo.Visibility = System.Windows.Visibility.Collapsed;
+      this.CustomNameBox.Visibility = System.Windows.Visibility.Visible;
+      this.CustomNameBox.Focus();
     }
 
     /// <summary>
@@ -103,7 +103,7 @@ namespace App.Tabs
       // With no subscriber the click does nothing, and the event is raised with null event data.
       if (!this.IsValid() || this.SaveRequested == null)
         return;
-      this.SaveRequested((object) this, (System.Windows.RoutedEventArgs) null);
+      this.SaveRequested(this, null);
     }
 
     /// <summary>
