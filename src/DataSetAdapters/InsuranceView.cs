@@ -10,7 +10,7 @@ namespace DataSetAdapters
 
     public class InsuranceView : UserControl, IComponentConnector
     {
-        private string connectionString;
+        private string vehicleName;
 
         private Insurance insurance;
 
@@ -43,13 +43,13 @@ namespace DataSetAdapters
 
         private bool contentLoaded;
 
-        public InsuranceView(string sConnstr)
+        public InsuranceView(string vehicle)
         {
             InitializeComponent();
-            connectionString = sConnstr;
+            vehicleName = vehicle;
             // The model is created here and used as the DataContext, so the form's bindings read
             // from and write to this instance.
-            insurance = new WpfShopTracker.Model.Insurance(connectionString);
+            insurance = new WpfShopTracker.Model.Insurance(vehicleName);
             this.DataContext = this.insurance;
             // The screen starts read-only. This line runs after InitializeComponent, so the named
             // controls are already connected when the styles are applied.
